@@ -344,6 +344,7 @@ namespace RENLATIA
             // Every case assigns the same set of fields, so adding a new field means adding an
             // assignment to each of the nine cases. Otherwise that field keeps the text of
             // whatever language was set before.
+            selectedLang = inLangNumber;
             switch (inLangNumber)
             {
 

@@ -288,9 +288,9 @@ namespace RENLATIA
         /// <summary>
         /// Returns the control itself.
         /// </summary>
-        public Object getForm()
+        public Control getForm()
         {
-            return (Object)this;
+            return this;
         }
 
         public void setFormWidth(Int32 inWidth)

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+namespace RENLATIA
+{
+    public class EmissivitySetForm : Form
+    {
+        public void setButtonBool(bool inBool) { }
+    }
+}
