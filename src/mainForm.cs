@@ -108,6 +108,10 @@ namespace RENLATIA
             helpMenu.Text = StringClass.HELPMENU;
             helpSubMenuItem.Text = StringClass.HELPSUBMENU;
             versionMenuItem.Text = StringClass.VERSIONMENU;
+            using (EngineeringForm engineeringForm = new EngineeringForm())
+            {
+                engineeringMenuItem.Text = engineeringForm.Text;
+            }
         }
 
         #region センサ登録とタブ
