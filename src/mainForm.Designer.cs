@@ -163,6 +163,7 @@ namespace RENLATIA
             // 
             // manualMenuItem
             // 
+            this.manualMenuItem.Checked = true;
             this.manualMenuItem.Name = "manualMenuItem";
             this.manualMenuItem.Click += new System.EventHandler(this.manualMenuItem_Click);
             // 
