@@ -77,12 +77,12 @@ namespace RENLATIA
                 rangeLabel[i].Text = "";
                 messageLabel[i].Text = "";
                 controlButton[i].Visible = entry;
+                imageBox[i].Visible = entry;
                 if (entry)
                 {
                     SensorDataClass sensorData = (SensorDataClass)sensorListC.SensorDataList[i];
                     nameLabel[i].Text = StringClass.SENSOR + (sensorData.SensorNo + 1).ToString() + " " + sensorData.SensorName;
-                    controlButton[i].Text = sensorData.RunButtonFlag ? StringClass.CAMERABUTTON_STOP : StringClass.CAMERABUTTON_RUN;
-                    rangeText(i, sensorData);
+                    stateText(i, sensorData);
                 }
             }
         }
@@ -100,6 +100,12 @@ namespace RENLATIA
                 }
             }
             return -1;
+        }
+
+        private void stateText(int index, SensorDataClass sensorData)
+        {
+            controlButton[index].Text = sensorData.RunButtonFlag ? StringClass.CAMERABUTTON_STOP : StringClass.CAMERABUTTON_RUN;
+            rangeText(index, sensorData);
         }
 
         private void rangeText(int index, SensorDataClass sensorData)
@@ -126,15 +132,17 @@ namespace RENLATIA
                     case (int)EnumClass.controlFlag.controlButton:
                         controlButton[index].Text = (string)inData;
                         break;
-                    case (int)EnumClass.controlFlag.maxRange:
-                    case (int)EnumClass.controlFlag.minRange:
-                        rangeText(index, (SensorDataClass)sensorListC.SensorDataList[index]);
-                        break;
                     case (int)EnumClass.controlFlag.messsageTextBox:
                         messageLabel[index].Text = (string)inData;
                         break;
                     case (int)EnumClass.controlFlag.thermoImageBox:
                         imageBox[index].Image = (Bitmap)((Bitmap)inData).Clone();
+                        // the range and the run state may have changed on the sensor's own tab
+                        stateText(index, (SensorDataClass)sensorListC.SensorDataList[index]);
+                        break;
+                    case (int)EnumClass.controlFlag.maxRange:
+                    case (int)EnumClass.controlFlag.minRange:
+                        rangeText(index, (SensorDataClass)sensorListC.SensorDataList[index]);
                         break;
                 }
             };
