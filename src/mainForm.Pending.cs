@@ -8,9 +8,6 @@ namespace RENLATIA
         private void saveStopMenuItem_Click(object sender, EventArgs e) { }
         private void sensorLanSetMenuItem_Click(object sender, EventArgs e) { }
         private void sensorAlarmSetMenuItem_Click(object sender, EventArgs e) { }
-        private void emissivitySetMenuItem_Click(object sender, EventArgs e) { }
-        private void offsetMenuItem_Click(object sender, EventArgs e) { }
-        private void selfResetMenuItem_Click(object sender, EventArgs e) { }
         private void manualMenuItem_Click(object sender, EventArgs e) { }
         private void autoMenuItem_Click(object sender, EventArgs e) { }
         private void imageProcessMenuItem_Click(object sender, EventArgs e) { }
