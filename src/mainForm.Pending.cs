@@ -3,9 +3,6 @@ namespace RENLATIA
 {
     public partial class mainForm
     {
-        private void saveSetMenuItem_Click(object sender, EventArgs e) { }
-        private void saveStartMenuItem_Click(object sender, EventArgs e) { }
-        private void saveStopMenuItem_Click(object sender, EventArgs e) { }
         private void sensorLanSetMenuItem_Click(object sender, EventArgs e) { }
         private void sensorAlarmSetMenuItem_Click(object sender, EventArgs e) { }
         private void emissivitySetMenuItem_Click(object sender, EventArgs e) { }

@@ -165,6 +165,7 @@ namespace RENLATIA
                 sensorData.FourSensorC = fourSensorC;
                 sensorData.CurrentTempScaleType = StringClass.selectedTemperatureScale;
                 sensorData.TabNo = sensorTabControl.TabPages.Count;
+                alarmSaveSet(sensorData);
                 sensorTabControl.TabPages.Add(sensorTabPage);
             }
             fourSensorC.sensorListSet();

@@ -1,0 +1,163 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RENLATIA.Tests
+{
+    public class SaveTests : IDisposable
+    {
+        private readonly mainForm form = new mainForm();
+        private readonly SensorListClass sensorList = SoftSetupClass.Instance.SensorListC;
+        private readonly SensorDataClass sensor = new SensorDataClass(ConstClass.XSIZE, ConstClass.YSIZE, GraphControlClass.Instance.GraphList);
+        private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+
+        public SaveTests()
+        {
+            sensor.SensorNo = 2;
+            sensor.SaveFlag = true;
+            sensorList.setSensorData(sensor);
+        }
+
+        public void Dispose()
+        {
+            sensorList.SensorDataList.Clear();
+            form.Dispose();
+            Directory.Delete(folder, true);
+        }
+
+        // A 0x64 datagram of line lineNo as the sensor sends it; the thermistor line (0x30) carries the status.
+        private void send(int lineNo, int[] values, int status)
+        {
+            int length = 8 + 2 * values.Length + (lineNo < 0x30 ? 0 : 1);
+            byte[] data = new byte[length + 6];
+            data[0] = 0x7F;
+            data[3] = (byte)length;
+            data[4] = 0x64;
+            data[5] = 0x03;
+            data[6] = (byte)sensor.SensorNo;
+            data[11] = (byte)lineNo;
+            for (int i = 0; i < values.Length; i++)
+            {
+                data[12 + 2 * i] = (byte)(values[i] >> 8);
+                data[13 + 2 * i] = (byte)values[i];
+            }
+            if (lineNo == 0x30)
+            {
+                data[18] = (byte)status;
+            }
+            data[length + 4] = 0x80;
+            for (int i = 0; i < length + 5; i++)
+            {
+                data[length + 5] ^= data[i];
+            }
+            CommandClass.Instance.dataReflesh(data);
+        }
+
+        // Pixel (x, y) is (10 y + x) tenths of a degree.
+        private void sendFrame(int status)
+        {
+            for (int y = 0; y < ConstClass.YSIZE; y++)
+            {
+                send(y + 1, Enumerable.Range(-1, ConstClass.XSIZE + 2).Select(x => 10 * y + x).ToArray(), 0);
+            }
+            send(0x30, new int[] { 250, 250, 250 }, status);
+        }
+
+        private void setup(int mode, DateTime startTime, DateTime stopTime)
+        {
+            form.saveDataSetMethod(2, true, true, false, mode, 5, folder, startTime, stopTime);
+        }
+
+        private string statusText()
+        {
+            return form.Controls.OfType<StatusStrip>().Single().Items[0].Text;
+        }
+
+        [Fact]
+        public void saveTickWritesTheFrameAsCsvAndBmpOfSensorsWithSaveFlag()
+        {
+            SensorDataClass unsaved = new SensorDataClass(ConstClass.XSIZE, ConstClass.YSIZE, GraphControlClass.Instance.GraphList);
+            sensorList.setSensorData(unsaved);
+            sendFrame(0);
+            setup(0, DateTime.Now, DateTime.Now);
+
+            form.saveTickMethod(DateTime.Now);
+
+            Assert.Equal(2, Directory.GetFiles(folder).Length);
+            string[] lines = File.ReadAllLines(Directory.GetFiles(folder, "Sensor3_*.csv").Single());
+            Assert.Equal(ConstClass.YSIZE, lines.Length);
+            for (int y = 0; y < ConstClass.YSIZE; y++)
+            {
+                string[] expected = Enumerable.Range(0, ConstClass.XSIZE).Select(x => ((10 * y + x) / 10.0).ToString("0.0", StringClass.ci)).ToArray();
+                Assert.Equal(expected, lines[y].Split(','));
+            }
+            using (Bitmap bmp = new Bitmap(Directory.GetFiles(folder, "Sensor3_*.bmp").Single()))
+            {
+                for (int y = 0; y < ConstClass.YSIZE; y++)
+                {
+                    for (int x = 0; x < ConstClass.XSIZE; x++)
+                    {
+                        Assert.Equal(sensor.SensorBmp.GetPixel(x, y).ToArgb(), bmp.GetPixel(x, y).ToArgb());
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void startRefusesWithoutSetupWithZeroIntervalAndWithMissingFolder()
+        {
+            Assert.Equal(StringClass.SAVENOSETUPMESSAGE, form.saveStartMethod());
+            form.saveDataSetMethod(0, true, true, false, 0, 0, folder, DateTime.Now, DateTime.Now);
+            Assert.Equal(StringClass.INTERVALERROR, form.saveStartMethod());
+            form.saveDataSetMethod(2, true, true, false, 0, 0, Path.Combine(folder, "missing"), DateTime.Now, DateTime.Now);
+            Assert.Equal(StringClass.FOLDERERRORMESSAGE, form.saveStartMethod());
+            Assert.Equal("", statusText());
+        }
+
+        [Fact]
+        public void mode1StopsAfterTheSetTime()
+        {
+            sendFrame(0);
+            setup(1, DateTime.Now, DateTime.Now);
+            Assert.Null(form.saveStartMethod());
+            Assert.Equal(StringClass.SAVEMESSAGE, statusText());
+
+            form.saveTickMethod(DateTime.Now.AddSeconds(6));
+
+            Assert.Equal("", statusText());
+            Assert.Empty(Directory.GetFiles(folder));
+        }
+
+        [Fact]
+        public void mode2SavesOnlyBetweenItsStartAndStopTimes()
+        {
+            sendFrame(0);
+            DateTime start = DateTime.Now.AddHours(1);
+            setup(2, start, start.AddHours(1));
+
+            form.saveTickMethod(DateTime.Now);
+            form.saveTickMethod(start.AddHours(2));
+            Assert.Empty(Directory.GetFiles(folder));
+
+            form.saveTickMethod(start.AddMinutes(30));
+            Assert.Equal(2, Directory.GetFiles(folder).Length);
+        }
+
+        [Fact]
+        public void mode3SavesOnTheAlarmWithItsTagOnly()
+        {
+            setup(3, DateTime.Now, DateTime.Now);
+            sendFrame(0);
+            form.saveTickMethod(DateTime.Now);
+            Assert.Empty(Directory.GetFiles(folder));
+
+            sendFrame(1);
+
+            Assert.Single(Directory.GetFiles(folder, "Sensor3_*_TP_L_AL.csv"));
+            Assert.Single(Directory.GetFiles(folder, "Sensor3_*_TP_L_AL.bmp"));
+        }
+    }
+}
