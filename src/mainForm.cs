@@ -169,6 +169,7 @@ namespace RENLATIA
                 sensorData.FourSensorC = fourSensorC;
                 sensorData.CurrentTempScaleType = StringClass.selectedTemperatureScale;
                 sensorData.TabNo = sensorTabControl.TabPages.Count;
+                alarmSaveSet(sensorData);
                 sensorTabControl.TabPages.Add(sensorTabPage);
             }
             fourSensorC.sensorListSet();
