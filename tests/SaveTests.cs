@@ -28,42 +28,13 @@ namespace RENLATIA.Tests
             Directory.Delete(folder, true);
         }
 
-        // A 0x64 datagram of line lineNo as the sensor sends it; the thermistor line (0x30) carries the status.
-        private void send(int lineNo, int[] values, int status)
-        {
-            int length = 8 + 2 * values.Length + (lineNo < 0x30 ? 0 : 1);
-            byte[] data = new byte[length + 6];
-            data[0] = 0x7F;
-            data[3] = (byte)length;
-            data[4] = 0x64;
-            data[5] = 0x03;
-            data[6] = (byte)sensor.SensorNo;
-            data[11] = (byte)lineNo;
-            for (int i = 0; i < values.Length; i++)
-            {
-                data[12 + 2 * i] = (byte)(values[i] >> 8);
-                data[13 + 2 * i] = (byte)values[i];
-            }
-            if (lineNo == 0x30)
-            {
-                data[18] = (byte)status;
-            }
-            data[length + 4] = 0x80;
-            for (int i = 0; i < length + 5; i++)
-            {
-                data[length + 5] ^= data[i];
-            }
-            CommandClass.Instance.dataReflesh(data);
-        }
-
         // Pixel (x, y) is (10 y + x) tenths of a degree.
         private void sendFrame(int status)
         {
-            for (int y = 0; y < ConstClass.YSIZE; y++)
+            foreach (byte[] datagram in SensorDatagram.wholeFrame((byte)sensor.SensorNo, (x, y) => 10 * y + x, (byte)status))
             {
-                send(y + 1, Enumerable.Range(-1, ConstClass.XSIZE + 2).Select(x => 10 * y + x).ToArray(), 0);
+                CommandClass.Instance.dataReflesh(datagram);
             }
-            send(0x30, new int[] { 250, 250, 250 }, status);
         }
 
         private void setup(int mode, DateTime startTime, DateTime stopTime)
