@@ -6,8 +6,6 @@ namespace RENLATIA
         private void saveSetMenuItem_Click(object sender, EventArgs e) { }
         private void saveStartMenuItem_Click(object sender, EventArgs e) { }
         private void saveStopMenuItem_Click(object sender, EventArgs e) { }
-        private void sensorLanSetMenuItem_Click(object sender, EventArgs e) { }
-        private void sensorAlarmSetMenuItem_Click(object sender, EventArgs e) { }
         private void emissivitySetMenuItem_Click(object sender, EventArgs e) { }
         private void offsetMenuItem_Click(object sender, EventArgs e) { }
         private void selfResetMenuItem_Click(object sender, EventArgs e) { }
