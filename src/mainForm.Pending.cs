@@ -3,8 +3,6 @@ namespace RENLATIA
 {
     public partial class mainForm
     {
-        private void sensorLanSetMenuItem_Click(object sender, EventArgs e) { }
-        private void sensorAlarmSetMenuItem_Click(object sender, EventArgs e) { }
         private void graphMenuItem_Click(object sender, EventArgs e) { }
         private void beepMenuItem_Click(object sender, EventArgs e) { }
     }
