@@ -6,7 +6,7 @@ dotnet build tests/RENLATIA.Tests.csproj -nologo -v q
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 result=$(mktemp)
 status=0
-xvfb-run -a mono "$runner" tests/bin/Debug/net48/RENLATIA.Tests.dll -xml "$result" || status=$?
+timeout 900 xvfb-run -a mono "$runner" tests/bin/Debug/net48/RENLATIA.Tests.dll -xml "$result" || status=$?
 python3 - "$result" <<'PY'
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().find('assembly')

@@ -29,7 +29,7 @@ namespace RENLATIA.Tests
             {
                 foreach (Form open in Application.OpenForms)
                 {
-                    if (open != form && open.Visible)
+                    if (open.GetType().Name.Contains("MessageBox"))
                     {
                         messages++;
                         open.Close();
