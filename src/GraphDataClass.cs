@@ -14,6 +14,7 @@ namespace RENLATIA
         private int selectFunction;
         private int subSelectFunction;
         private GraphDataClass areaDeltaData;
+        private int timeDeltaCount = 1;
         private Color graphColor = Color.White;
         private double calcData;
         private int graphAlarmX;
@@ -66,6 +67,14 @@ namespace RENLATIA
         {
             get { return areaDeltaData; }
             set { areaDeltaData = value; }
+        }
+        /// <summary>
+        /// For TIMEDELTA: how many samples before the value compared with was taken
+        /// </summary>
+        public int TimeDeltaCount
+        {
+            get { return timeDeltaCount; }
+            set { timeDeltaCount = value; }
         }
         public Color GraphColor
         {

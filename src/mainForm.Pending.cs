@@ -16,9 +16,7 @@ namespace RENLATIA
         private void imageProcessMenuItem_Click(object sender, EventArgs e) { }
         private void maxMenuItem_Click(object sender, EventArgs e) { }
         private void minMenuItem_Click(object sender, EventArgs e) { }
-        private void graphMenuItem_Click(object sender, EventArgs e) { }
         private void easyMenuItem_Click(object sender, EventArgs e) { }
-        private void beepMenuItem_Click(object sender, EventArgs e) { }
         private void helpSubMenuItem_Click(object sender, EventArgs e) { }
         private void versionMenuItem_Click(object sender, EventArgs e) { }
         private void engineeringMenuItem_Click(object sender, EventArgs e) { }
