@@ -54,6 +54,8 @@ namespace RENLATIA
             saveMode = inSaveMode;
             saveTime = inSaveTime;
             saveFolder = inSaveFolder;
+            // the trend auto-save writes into the same folder
+            graphControlC.SaveFolder = inSaveFolder;
             saveStartTime = inStartTime;
             saveStopTime = inStopTime;
             foreach (SensorDataClass sensorData in sensorListC.SensorDataList)
