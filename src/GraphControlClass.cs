@@ -494,6 +494,7 @@ namespace RENLATIA
         {
             GraphSetForm graphSetForm = new GraphSetForm(sensorListC, this);
             graphSetForm.ShowDialog((Form)graphForm.getForm());
+            graphSetForm.Dispose();
         }
 
         private void graphSaveMethod(object sender, EventArgs e)

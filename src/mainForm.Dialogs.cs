@@ -34,6 +34,7 @@ namespace RENLATIA
             }
             inForm.SensorArrayList = sensorListC.SensorDataList;
             inForm.ShowDialog(this);
+            inForm.Dispose();
         }
         #endregion
     }

@@ -60,6 +60,7 @@ namespace RENLATIA
                     imageProcessForm.setSensorData(sensorData);
                 }
             }
+            imageProcessForm.Dispose();
         }
 
         private void maxMenuItem_Click(object sender, EventArgs e)

@@ -39,6 +39,7 @@ namespace RENLATIA
                 saveF.Folder = saveFolder;
             }
             saveF.ShowDialog(this);
+            saveF.Dispose();
         }
 
         /// <summary>

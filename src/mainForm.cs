@@ -195,6 +195,7 @@ namespace RENLATIA
             {
                 sensorTabSet();
             }
+            lanSetForm.Dispose();
         }
         #endregion
 
@@ -226,6 +227,7 @@ namespace RENLATIA
                     sensorData.CurrentTempScaleType = StringClass.selectedTemperatureScale;
                 }
             }
+            setInterfaceForm.Dispose();
             stringSetMethod();
             fourSensorC.sensorListSet();
         }
