@@ -51,9 +51,9 @@ namespace RENLATIA
                 messageLabel[i].Location = new Point(200, 27);
                 messageLabel[i].AutoSize = true;
                 imageBox[i] = new PictureBox();
-                imageBox[i].Location = new Point(3, 50);
-                imageBox[i].Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-                imageBox[i].Size = new Size(panel.Width - 6, panel.Height - 53);
+                // the image fills the panel below the name, button and range row
+                panel.Padding = new Padding(3, 50, 3, 3);
+                imageBox[i].Dock = DockStyle.Fill;
                 imageBox[i].SizeMode = PictureBoxSizeMode.Zoom;
                 imageBox[i].BackColor = Color.Black;
                 panel.Controls.AddRange(new Control[] { nameLabel[i], controlButton[i], rangeLabel[i], messageLabel[i], imageBox[i] });

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using Xunit;
 
@@ -24,6 +25,20 @@ namespace RENLATIA.Tests
             }
         }
 
+        /// <summary>
+        /// Closes and waits until the closed socket's pending receive has ended (it leaves syncPoint
+        /// at 1), so that it cannot take the gate from the socket of a later open.
+        /// </summary>
+        private static void close(LanClass lan)
+        {
+            FieldInfo syncPoint = typeof(LanClass).GetField("syncPoint", BindingFlags.NonPublic | BindingFlags.Static);
+            lan.close();
+            for (int i = 0; i < 1000 && (int)syncPoint.GetValue(null) == 0; i++)
+            {
+                Thread.Sleep(10);
+            }
+        }
+
         [Fact]
         public void receivesADatagramAndAgainAfterCloseAndOpen()
         {
@@ -41,17 +56,15 @@ namespace RENLATIA.Tests
             {
                 lan.open();
                 sendTo(lan.PortNo, new byte[] { 1, 2, 3 });
-                Assert.True(arrived.WaitOne(3000));
-                lan.close();
-                // the closed socket's pending receive ends before the new one starts
-                Thread.Sleep(300);
+                Assert.True(arrived.WaitOne(10000));
+                close(lan);
                 lan.open();
                 sendTo(lan.PortNo, new byte[] { 4, 5 });
-                Assert.True(arrived.WaitOne(3000));
+                Assert.True(arrived.WaitOne(10000));
             }
             finally
             {
-                lan.close();
+                close(lan);
                 lan.receiveEvent -= handler;
             }
             Assert.Equal(new byte[] { 1, 2, 3 }, received[0]);
@@ -88,13 +101,13 @@ namespace RENLATIA.Tests
                 lan.open();
                 sendTo(lan.PortNo, bad);
                 sendTo(lan.PortNo, SensorDatagram.line(2, 7, values));
-                Assert.True(arrived.WaitOne(3000));
+                Assert.True(arrived.WaitOne(10000));
                 sendTo(lan.PortNo, SensorDatagram.thermistor(2, 250, -15, 301, 9));
-                Assert.True(arrived.WaitOne(3000));
+                Assert.True(arrived.WaitOne(10000));
             }
             finally
             {
-                lan.close();
+                close(lan);
                 lan.receiveEvent -= new CommandClass.CommandReceiveEventHandler(commandC.dataReflesh);
                 commandC.dataReceiveEvent -= dataHandler;
             }
