@@ -188,26 +188,13 @@ namespace RENLATIA
         private double extreme(int inSensorNo, int inStartX, int inStartY, int inEndX, int inEndY, int sign, out int outX, out int outY)
         {
             double[,] temp = sensorTemp(inSensorNo);
-            outX = inStartX;
-            outY = inStartY;
             if (temp == null)
             {
+                outX = inStartX;
+                outY = inStartY;
                 return 0;
             }
-            double value = temp[inStartX, inStartY];
-            for (int y = inStartY; y <= inEndY; y++)
-            {
-                for (int x = inStartX; x <= inEndX; x++)
-                {
-                    if (sign * (temp[x, y] - value) > 0)
-                    {
-                        value = temp[x, y];
-                        outX = x;
-                        outY = y;
-                    }
-                }
-            }
-            return value;
+            return ImageProcessClass.extreme(temp, inStartX, inStartY, inEndX, inEndY, sign, out outX, out outY);
         }
 
         /// <summary>

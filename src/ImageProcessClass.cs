@@ -91,21 +91,31 @@ namespace RENLATIA
 
         private static void find(double[,] inData, int sign, out double outValue, out int outX, out int outY)
         {
-            outValue = inData[0, 0];
-            outX = 0;
-            outY = 0;
-            for (int y = 0; y < inData.GetLength(1); y++)
+            outValue = extreme(inData, 0, 0, inData.GetLength(0) - 1, inData.GetLength(1) - 1, sign, out outX, out outY);
+        }
+
+        /// <summary>
+        /// The highest (sign 1) or lowest (sign -1) temperature of the area and its first position;
+        /// the end column and row are inside it.
+        /// </summary>
+        public static double extreme(double[,] inData, int inStartX, int inStartY, int inEndX, int inEndY, int sign, out int outX, out int outY)
+        {
+            double value = inData[inStartX, inStartY];
+            outX = inStartX;
+            outY = inStartY;
+            for (int y = inStartY; y <= inEndY; y++)
             {
-                for (int x = 0; x < inData.GetLength(0); x++)
+                for (int x = inStartX; x <= inEndX; x++)
                 {
-                    if (sign * (inData[x, y] - outValue) > 0)
+                    if (sign * (inData[x, y] - value) > 0)
                     {
-                        outValue = inData[x, y];
+                        value = inData[x, y];
                         outX = x;
                         outY = y;
                     }
                 }
             }
+            return value;
         }
     }
 }
