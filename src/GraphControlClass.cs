@@ -491,10 +491,7 @@ namespace RENLATIA
                 MessageBox.Show(StringClass.NOGRAPHDATA);
                 return;
             }
-            SaveFileDialog graphDataSaveFileDialog = new SaveFileDialog();
-            graphDataSaveFileDialog.DefaultExt = "csv";
-            graphDataSaveFileDialog.FileName = "graphData";
-            graphDataSaveFileDialog.Filter = "csvFile|*.csv";
+            SaveFileDialog graphDataSaveFileDialog = graphForm.GraphDataSaveFileDialog;
             if (graphDataSaveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 graphDataSave(graphDataSaveFileDialog.FileName);

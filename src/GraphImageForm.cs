@@ -597,6 +597,11 @@ namespace RENLATIA
             get { return this.graphAutoSaveMenuItemEvent; }
         }
 
+        public System.Windows.Forms.SaveFileDialog GraphDataSaveFileDialog
+        {
+            get { return this.graphDataSaveFileDialog; }
+        }
+
         public System.Windows.Forms.ListView GraphListView
         {
             set { this.graphListView = value; }

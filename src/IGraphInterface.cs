@@ -16,6 +16,7 @@ namespace RENLATIA
         EventHandler GraphAutoSaveMenuItemEvent { get; set; }
         ListView GraphListView { get; set; }
         ItemCheckedEventHandler GraphListViewItemCheckedEvent { get; set; }
+        SaveFileDialog GraphDataSaveFileDialog { get; }
 
         void stringSetMethod();
         void setGraphPictureBoxImage(Bitmap inBitmap);
