@@ -721,12 +721,16 @@ namespace RENLATIA
                     // wins if both flags are set.
                     if (this.mouseONFlag)
                     {
+                        tmpPen.Dispose();
+                        exPen.Dispose();
                         tmpPen = new Pen(Color.Blue, 1);
                         exPen = new Pen(Color.SkyBlue, 1);
                     }
 
                     if (this.mouseOFFFlag)
                     {
+                        tmpPen.Dispose();
+                        exPen.Dispose();
                         tmpPen = new Pen(Color.Red, 1);
                         exPen = new Pen(Color.Salmon, 1);
                     }
@@ -815,8 +819,17 @@ namespace RENLATIA
                     {
                         g.DrawRectangle(exPen, exMinPointX, exMinPointY, exwidth, exheight);
                     }
+                    g.Dispose();
+                    tmpPen.Dispose();
+                    exPen.Dispose();
                 }
-                this.alarmImageBox.Image = tmp;
+                // The box is set on the UI thread, which disposes the clone it replaces.
+                ControlUtilClass.SafelyOperated(this, new MethodInvoker(delegate
+                {
+                    Image oldImage = this.alarmImageBox.Image;
+                    this.alarmImageBox.Image = tmp;
+                    if (oldImage != null) oldImage.Dispose();
+                }));
                 syncPoint = 0;
             }
         }
@@ -982,9 +995,9 @@ namespace RENLATIA
             // With tpuFlag 1 or 2, thresholds go out in tenths of a degree Celsius; otherwise they
             // go out in whole degrees Celsius. The input unit comes from the sensor's
             // CurrentTempScaleType. Examples: 38.5 °C gives 385; 100 °F gives (100 - 32) x 5/9 x
-            // 10 = 377.8, sent as 378; 300 K gives (300 - 273.16) x 10 = 268.4, sent as 268.
-            // Math.Round without a mode rounds halves to even. An unlisted scale type leaves both
-            // values at 0.
+            // 10 = 377.8, sent as 378; 310 K gives (310 - 273.15) x 10, a hair above 368.5 in
+            // binary, sent as 369. Math.Round without a mode rounds halves to even. An unlisted
+            // scale type leaves both values at 0.
             if ((Settings.Default.tpuFlag == 1) || (Settings.Default.tpuFlag == 2))
             {
                 switch (((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).CurrentTempScaleType)
@@ -998,8 +1011,8 @@ namespace RENLATIA
                         alarmBorderValue2 = (int)Math.Round(((double)this.alarm2UpDown.Value - 32) * (5.0 / 9) * 10, 0);
                         break;
                     case 2://K
-                        alarmBorderValue1 = (int)Math.Round(((double)this.alarm1UpDown.Value - 273.16) * 10, 0);
-                        alarmBorderValue2 = (int)Math.Round(((double)this.alarm2UpDown.Value - 273.16) * 10, 0);
+                        alarmBorderValue1 = (int)Math.Round(((double)this.alarm1UpDown.Value - 273.15) * 10, 0);
+                        alarmBorderValue2 = (int)Math.Round(((double)this.alarm2UpDown.Value - 273.15) * 10, 0);
                         break;
                     default:
                         break;
@@ -1007,7 +1020,7 @@ namespace RENLATIA
             }
             else
             {
-                // Whole-degree path: 100 °F gives 37.8, sent as 38; 300 K gives 26.84, sent as 27.
+                // Whole-degree path: 100 °F gives 37.8, sent as 38; 300 K gives 26.85, sent as 27.
                 switch (((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).CurrentTempScaleType)
                 {
                     case 0://℃
@@ -1019,8 +1032,8 @@ namespace RENLATIA
                         alarmBorderValue2 = (int)Math.Round(((double)this.alarm2UpDown.Value - 32) * (5.0 / 9), 0);
                         break;
                     case 2://K
-                        alarmBorderValue1 = (int)Math.Round((double)this.alarm1UpDown.Value - 273.16, 0);
-                        alarmBorderValue2 = (int)Math.Round((double)this.alarm2UpDown.Value - 273.16, 0);
+                        alarmBorderValue1 = (int)Math.Round((double)this.alarm1UpDown.Value - 273.15, 0);
+                        alarmBorderValue2 = (int)Math.Round((double)this.alarm2UpDown.Value - 273.15, 0);
                         break;
                     default:
                         break;
@@ -1297,7 +1310,7 @@ namespace RENLATIA
                     alarmProgressBar.Value = 0;
                     if (workCommand.SerialFlag)
                     {
-                        ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).FrameDataRequestTimer.Enabled = true;
+                        ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).FrameDataRequestTimer.Enabled |= ((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).FrameDataRequestTimerStatus;
                     }
                     else
                     {

@@ -636,6 +636,12 @@ namespace RENLATIA
             {
                 // Disposing the overlay takes it off the form and shows the real group box again.
                 pctbox.Dispose();
+                screen.Dispose();
+            }
+            // A step that threw, such as an address that does not parse, ends the sequence.
+            if (e.Error != null)
+            {
+                LANSetMessageTextBox.Text = StringClass.SENDERROR;
             }
         }
 
@@ -649,17 +655,26 @@ namespace RENLATIA
             //通信クラスをインスタンス化
             CommandClass cc = CommandClass.Instance;
 
-            //センサ番号
-            byte sensorNoData = (byte)(sensorNumberUpDown.Value - 1);
+            byte sensorNoData = 0;
+            IPAddress ipData = null, subData = null, gatewayData = null;
+            bool gatewaySet = false;
+            // The controls are read on the UI thread; a parse error comes back here and ends the
+            // worker with e.Error.
+            Invoke((MethodInvoker)delegate
+            {
+                //センサ番号
+                sensorNoData = (byte)(sensorNumberUpDown.Value - 1);
 
-            //IPアドレス作成
-            IPAddress ipData = IPAddress.Parse(ipATextBox.Text + "." + ipBTextBox.Text + "." + ipCTextBox.Text + "." + ipDTextBox.Text);
+                //IPアドレス作成
+                ipData = IPAddress.Parse(ipATextBox.Text + "." + ipBTextBox.Text + "." + ipCTextBox.Text + "." + ipDTextBox.Text);
 
-            //サブネットマスク作成
-            IPAddress subData = IPAddress.Parse(subATextBox.Text + "." + subBTextBox.Text + "." + subCTextBox.Text + "." + subDTextBox.Text);
+                //サブネットマスク作成
+                subData = IPAddress.Parse(subATextBox.Text + "." + subBTextBox.Text + "." + subCTextBox.Text + "." + subDTextBox.Text);
 
-            //デフォルトゲートウェイ
-            IPAddress gatewayData = IPAddress.Parse(gateATextBox.Text + "." + gateBTextBox.Text + "." + gateCTextBox.Text + "." + gateDTextBox.Text);
+                //デフォルトゲートウェイ
+                gatewayData = IPAddress.Parse(gateATextBox.Text + "." + gateBTextBox.Text + "." + gateCTextBox.Text + "." + gateDTextBox.Text);
+                gatewaySet = gatewaySetButton.Checked;
+            });
 
             //送信先はブロードキャスト
             cc.SendIPAddress = IPAddress.Broadcast;
@@ -714,7 +729,7 @@ namespace RENLATIA
             Thread.Sleep(1000);
 
             //送出データ１０番デフォルトゲートウェイ
-            if (gatewaySetButton.Checked)
+            if (gatewaySet)
             {
                 ControlUtilClass.SafelyOperated(this, (MethodInvoker)delegate
                 {
@@ -746,9 +761,12 @@ namespace RENLATIA
             //プログレスバー処理
             ControlUtilClass.SafelyOperated(this, (MethodInvoker)delegate
             {
-                //直ぐに値を変更すると、プログレスバーが変更前の値から変更値に移動する動作をviewできないので1秒駐在
                 setProgressBar.Value = 100;
-                Thread.Sleep(1000);
+            });
+            //直ぐに値を変更すると、プログレスバーが変更前の値から変更値に移動する動作をviewできないので1秒駐在
+            Thread.Sleep(1000);
+            ControlUtilClass.SafelyOperated(this, (MethodInvoker)delegate
+            {
                 setProgressBar.Value = 0;
                 LANSetMessageTextBox.Text = "ALL SET OK!";
             });

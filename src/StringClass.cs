@@ -46,8 +46,8 @@ namespace RENLATIA
         /// family name is passed through exactly as written, and if no installed font matches it,
         /// GDI+ substitutes a default family.
         /// </summary>
-        public static System.Drawing.Font langFont = new System.Drawing.Font("MS UI Gochic", (float)10, System.Drawing.FontStyle.Regular);
-        public static string langStr = "MS UI Gochic";
+        public static System.Drawing.Font langFont = new System.Drawing.Font("MS UI Gothic", (float)10, System.Drawing.FontStyle.Regular);
+        public static string langStr = "MS UI Gothic";
         /// <summary>
         /// ci is null until setPoint runs. timeCi is never assigned in this class.
         /// </summary>
@@ -355,12 +355,12 @@ namespace RENLATIA
                     // the method before any text is assigned.
                     try
                     {
-                        langStr = "MS UI Gochic";
+                        langStr = "MS UI Gothic";
                         setFont(langStr, 10);
                     }
                     catch
                     {
-                        langStr = "MS UI Gochic";
+                        langStr = "MS UI Gothic";
                         setFont(langStr, 10);
                     }
 
@@ -671,12 +671,12 @@ namespace RENLATIA
                 case (int)Lang.English:
                     try
                     {
-                        langStr = "MS UI Gochic";
+                        langStr = "MS UI Gothic";
                         setFont(langStr, 10);
                     }
                     catch
                     {
-                        langStr = "MS UI Gochic";
+                        langStr = "MS UI Gothic";
                         setFont(langStr, 10);
                     }
 
@@ -972,12 +972,12 @@ namespace RENLATIA
                 case (int)Lang.USA:
                     try
                     {
-                        langStr = "MS UI Gochic";
+                        langStr = "MS UI Gothic";
                         setFont(langStr, 10);
                     }
                     catch
                     {
-                        langStr = "MS UI Gochic";
+                        langStr = "MS UI Gothic";
                         setFont(langStr, 10);
                     }
 
@@ -1276,12 +1276,12 @@ namespace RENLATIA
                 case (int)Lang.German:
                     try
                     {
-                        langStr = "MS UI Gochic";
+                        langStr = "MS UI Gothic";
                         setFont(langStr, 10);
                     }
                     catch
                     {
-                        langStr = "MS UI Gochic";
+                        langStr = "MS UI Gothic";
                         setFont(langStr, 10);
                     }
                     
@@ -1357,6 +1357,7 @@ namespace RENLATIA
                     IPADDRESS = "IP-Addresse";
                     SUBNETMASK = "Subnetzmaske";
                     DEFAULTGATEWAY = "Default Gateway";
+                    DESTINATIONIP = "Ziel-IP-Adresse";
                     SENSORNO = "Sensor Nr.";
                     SENSORLANSETGROUP = "Netzwerk-Setup";
                     SENSORLANSETBUTTON = "anwenden";
@@ -1371,7 +1372,7 @@ namespace RENLATIA
                     IPCANCELBUTTON = "Abbruch";
                     LANIRGROUPBOX = "IP-Registrierung";
                     IPENTRYBUTTON = "Enter";
-                    IPERASEBUTTON = "Speichern";
+                    IPERASEBUTTON = "Löschen";
                     SENSORIMAGELABEL = "Sensorbild";
                     SETGROUPBOX = "Sensorauswahl";
                     ALARMRESETBUTTON = "Alarm Reset";
@@ -1391,13 +1392,10 @@ namespace RENLATIA
                     ALARMOUTGROUP = "Konfig. Funktionen";
                     ALARMCONDITIONCOMBO1 = "Auto Alarm/Bild Reset";
                     ALARMCONDITIONCOMBO2 = "Manuell Alarm/Bild Reset";
-                    // In the German, Italian, French and Spanish cases the N.O./N.C. labels are
-                    // listed in the reverse order from the English case. The combo index that
-                    // picks each style therefore does not match English.
-                    ALARMOUTSTYLE1 = "AL-1 N.C./AL-2 N.C.";
-                    ALARMOUTSTYLE2 = "AL-1 N.O./AL-2 N.C.";
-                    ALARMOUTSTYLE3 = "AL-1 N.C./AL-2 N.O.";
-                    ALARMOUTSTYLE4 = "AL-1 N.O./AL-2 N.O.";
+                    ALARMOUTSTYLE1 = "AL-1 N.O./AL-2 N.O.";
+                    ALARMOUTSTYLE2 = "AL-1 N.C./AL-2 N.O.";
+                    ALARMOUTSTYLE3 = "AL-1 N.O./AL-2 N.C.";
+                    ALARMOUTSTYLE4 = "AL-1 N.C./AL-2 N.C.";
                     ALARMOUTSTYLE5 = "Alarm AUS";
                     ALARMIMAGEGROUP = "Setup Bild speichern";
                     ALARMIMAGESAVECOMBO1 = "inaktiv";
@@ -1580,12 +1578,12 @@ namespace RENLATIA
                 case (int)Lang.Italia:
                     try
                     {
-                        langStr = "MS UI Gochic";
+                        langStr = "MS UI Gothic";
                         setFont(langStr, 10);
                     }
                     catch
                     {
-                        langStr = "MS UI Gochic";
+                        langStr = "MS UI Gothic";
                         setFont(langStr, 10);
                     }
                     
@@ -1696,10 +1694,10 @@ namespace RENLATIA
                     ALARMOUTGROUP =("Configurazione");
                     ALARMCONDITIONCOMBO1 =("Auto All./Reset immagine");
                     ALARMCONDITIONCOMBO2 =("Man. All./Reset immagine");
-                    ALARMOUTSTYLE1 =("AL-1 N.C./AL-2 N.C.");
-                    ALARMOUTSTYLE2 =("AL-1 N.O./AL-2 N.C.");
-                    ALARMOUTSTYLE3 =("AL-1 N.C./AL-2 N.O.");
-                    ALARMOUTSTYLE4 =("AL-1 N.O./AL-2 N.O.");
+                    ALARMOUTSTYLE1 =("AL-1 N.O./AL-2 N.O.");
+                    ALARMOUTSTYLE2 =("AL-1 N.C./AL-2 N.O.");
+                    ALARMOUTSTYLE3 =("AL-1 N.O./AL-2 N.C.");
+                    ALARMOUTSTYLE4 =("AL-1 N.C./AL-2 N.C.");
                     ALARMOUTSTYLE5 =("Allarme Off");
                     ALARMIMAGEGROUP =("Impostaz. Salvataggio");
                     ALARMIMAGESAVECOMBO1 =("No");
@@ -1881,12 +1879,12 @@ namespace RENLATIA
                 case (int)Lang.France:
                     try
                     {
-                        langStr = "MS UI Gochic";
+                        langStr = "MS UI Gothic";
                         setFont(langStr, 10);
                     }
                     catch
                     {
-                        langStr = "MS UI Gochic";
+                        langStr = "MS UI Gothic";
                         setFont(langStr, 10);
                     }
 
@@ -1965,6 +1963,7 @@ namespace RENLATIA
                     IPADDRESS = "Indirizzo IP";
                     SUBNETMASK = "Subnet Mask";
                     DEFAULTGATEWAY = "Default Gateway";
+                    DESTINATIONIP = "Indirizzo IP di destinazione";
                     SENSORNO = "Sensore";
                     SENSORLANSETGROUP = "Setup LAN";
                     SENSORLANSETBUTTON = "Applica";
@@ -1999,10 +1998,10 @@ namespace RENLATIA
                     ALARMOUTGROUP = "Configurazione";
                     ALARMCONDITIONCOMBO1 = "Auto All./Reset immagine";
                     ALARMCONDITIONCOMBO2 = "Man. All./Reset immagine";
-                    ALARMOUTSTYLE1 = "AL-1 N.C./AL-2 N.C.";
-                    ALARMOUTSTYLE2 = "AL-1 N.O./AL-2 N.C.";
-                    ALARMOUTSTYLE3 = "AL-1 N.C./AL-2 N.O.";
-                    ALARMOUTSTYLE4 = "AL-1 N.O./AL-2 N.O.";
+                    ALARMOUTSTYLE1 = "AL-1 N.O./AL-2 N.O.";
+                    ALARMOUTSTYLE2 = "AL-1 N.C./AL-2 N.O.";
+                    ALARMOUTSTYLE3 = "AL-1 N.O./AL-2 N.C.";
+                    ALARMOUTSTYLE4 = "AL-1 N.C./AL-2 N.C.";
                     ALARMOUTSTYLE5 = "Allarme Off";
                     ALARMIMAGEGROUP = "Impostaz. Salvataggio";
                     ALARMIMAGESAVECOMBO1 = "No";
@@ -2186,12 +2185,12 @@ namespace RENLATIA
                 case (int)Lang.Spain:
                     try
                     {
-                        langStr = "MS UI Gochic";
+                        langStr = "MS UI Gothic";
                         setFont(langStr, 10);
                     }
                     catch
                     {
-                        langStr = "MS UI Gochic";
+                        langStr = "MS UI Gothic";
                         setFont(langStr, 10);
                     }
 
@@ -2267,6 +2266,7 @@ namespace RENLATIA
                     IPADDRESS = "Indirizzo IP";
                     SUBNETMASK = "Subnet Mask";
                     DEFAULTGATEWAY = "Default Gateway";
+                    DESTINATIONIP = "Indirizzo IP di destinazione";
                     SENSORNO = "Sensore";
                     SENSORLANSETGROUP = "Setup LAN";
                     SENSORLANSETBUTTON = "Applica";
@@ -2301,10 +2301,10 @@ namespace RENLATIA
                     ALARMOUTGROUP = "Configurazione";
                     ALARMCONDITIONCOMBO1 = "Auto All./Reset immagine";
                     ALARMCONDITIONCOMBO2 = "Man. All./Reset immagine";
-                    ALARMOUTSTYLE1 = "AL-1 N.C./AL-2 N.C.";
-                    ALARMOUTSTYLE2 = "AL-1 N.O./AL-2 N.C.";
-                    ALARMOUTSTYLE3 = "AL-1 N.C./AL-2 N.O.";
-                    ALARMOUTSTYLE4 = "AL-1 N.O./AL-2 N.O.";
+                    ALARMOUTSTYLE1 = "AL-1 N.O./AL-2 N.O.";
+                    ALARMOUTSTYLE2 = "AL-1 N.C./AL-2 N.O.";
+                    ALARMOUTSTYLE3 = "AL-1 N.O./AL-2 N.C.";
+                    ALARMOUTSTYLE4 = "AL-1 N.C./AL-2 N.C.";
                     ALARMOUTSTYLE5 = "Allarme Off";
                     ALARMIMAGEGROUP = "Impostaz. Salvataggio";
                     ALARMIMAGESAVECOMBO1 = "No";
@@ -2487,12 +2487,12 @@ namespace RENLATIA
                 case (int)Lang.ROK:
                     try
                     {
-                        langStr = "MS UI Gochic";
+                        langStr = "MS UI Gothic";
                         setFont(langStr, 10);
                     }
                     catch
                     {
-                        langStr = "MS UI Gochic";
+                        langStr = "MS UI Gothic";
                         setFont(langStr, 10);
                     }
                     
@@ -2568,6 +2568,7 @@ namespace RENLATIA
                     IPADDRESS = "IP 주소";
                     SUBNETMASK = "서브넷 마스크";
                     DEFAULTGATEWAY = "게이트웨이";
+                    DESTINATIONIP = "대상 IP 주소";
                     SENSORNO = "센서 번호";
                     SENSORLANSETGROUP = "센서 네트워크(LAN)설정";
                     SENSORLANSETBUTTON = "설정 변경";
@@ -2797,7 +2798,7 @@ namespace RENLATIA
                     }
                     catch
                     {
-                        langStr = "MS UI Gochic";
+                        langStr = "MS UI Gothic";
                         setFont(langStr, 10);
                     }
                    
@@ -2873,6 +2874,7 @@ namespace RENLATIA
                     IPADDRESS = "IP地址";
                     SUBNETMASK = "子网掩码";
                     DEFAULTGATEWAY = "默认网关";
+                    DESTINATIONIP = "目标IP地址";
                     SENSORNO = "传感器编号";
                     SENSORLANSETGROUP = "传感器网络设定";
                     SENSORLANSETBUTTON = "设置变更";

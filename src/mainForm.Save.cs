@@ -37,6 +37,8 @@ namespace RENLATIA
                 saveF.Mode = saveMode;
                 saveF.SetTime = saveTime;
                 saveF.Folder = saveFolder;
+                saveF.StartTime = saveStartTime;
+                saveF.StopTime = saveStopTime;
             }
             saveF.ShowDialog(this);
             saveF.Dispose();

@@ -645,8 +645,8 @@ namespace RENLATIA
 		/// This is read once, when the form is constructed.
 		/// </summary>
 		private String folder = Directory.GetCurrentDirectory();    // 保存フォルダ
-		private DateTime startTime;     // 開始時刻
-		private DateTime stopTime;      // 終了時刻
+		private DateTime startTime = DateTime.Now;     // 開始時刻
+		private DateTime stopTime = DateTime.Now;      // 終了時刻
 
 		private saveDataSetDel saveDataSetD;
 
@@ -714,10 +714,10 @@ namespace RENLATIA
             }
 
             saveFolderBox.Text = Directory.GetCurrentDirectory();
-            // Both pickers always start at the current time. StartTime and StopTime set by the
-            // caller are not loaded into them.
-            saveOnTime.Value = System.DateTime.Now;
-            saveOffTime.Value = System.DateTime.Now;
+            // Both pickers start at StartTime and StopTime, which are the current time unless the
+            // caller set them.
+            saveOnTime.Value = startTime;
+            saveOffTime.Value = stopTime;
 
             int tmpH, tmpM, tmpS;
             // The stored interval is split into hours, minutes and seconds for the spinners, for

@@ -192,7 +192,7 @@ namespace RENLATIA
             this.sensorIpCTextBox.Size = new System.Drawing.Size(54, 19);
             this.sensorIpCTextBox.TabIndex = 5;
             this.sensorIpCTextBox.Text = "1";
-            this.sensorIpCTextBox.TextChanged += new System.EventHandler(this.sensorIpCTextBox_TextChanged);
+            this.sensorIpCTextBox.Leave += new System.EventHandler(this.sensorIpCTextBox_Leave);
             this.sensorIpCTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.sensorIpCTextBox_KeyPress);
             // 
             // sensorIpDTextBox

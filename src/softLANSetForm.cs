@@ -148,15 +148,13 @@ namespace RENLATIA
         }
 
         // IP値判定割り込み
-        private void sensorIpCTextBox_TextChanged(object sender, EventArgs e)
+        private void sensorIpCTextBox_Leave(object sender, EventArgs e)
         {
             int ipAddress;
 
             try
             {
 
-                // This runs on every text change rather than on leave. Deleting all digits makes
-                // Convert.ToInt32 throw, which immediately shows the message and restores "1".
                 ipAddress = Convert.ToInt32(sensorIpCTextBox.Text);
 
                 if ((ipAddress < 0) || (ipAddress > 255))

@@ -322,5 +322,22 @@ namespace RENLATIA.Tests
             Assert.Equal(new byte[] { 255, 255, 0, 0 }, sensor.lastSent(0xD1).Skip(10).Take(4));
             Assert.Null(sensor.lastSent(0xE1));
         }
+
+        [Fact]
+        public void networkDialogReportsAnAddressThatDoesNotParseAndSendsNothing()
+        {
+            sensor.echo = true;
+            inDialog<SensorSetForm>("sensorLanSetMenuItem", dialog =>
+            {
+                control<TextBox>(dialog, "subCTextBox").Text = "09";
+                Button setButton = control<Button>(dialog, "sensorLANSetButton");
+
+                setButton.PerformClick();
+
+                waitFor(() => setButton.Enabled);
+                Assert.Equal(StringClass.SENDERROR, control<TextBox>(dialog, "LANSetMessageTextBox").Text);
+            });
+            Assert.Null(sensor.lastSent(0xA1));
+        }
     }
 }

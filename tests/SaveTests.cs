@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -113,6 +114,31 @@ namespace RENLATIA.Tests
             form.saveTickMethod(start.AddHours(2));
             Assert.Empty(Directory.GetFiles(folder));
 
+            form.saveTickMethod(start.AddMinutes(30));
+            Assert.Equal(2, Directory.GetFiles(folder).Length);
+        }
+
+        [Fact]
+        public void theSetupReopenedAndSetAsItIsKeepsItsStartAndStopTimes()
+        {
+            DateTime start = DateTime.Now.AddHours(1);
+            setup(2, start, start.AddHours(1));
+            Timer setter = new Timer();
+            setter.Interval = 100;
+            setter.Tick += delegate
+            {
+                saveForm dialog = Application.OpenForms.OfType<saveForm>().FirstOrDefault();
+                if (dialog != null)
+                {
+                    setter.Stop();
+                    ((Button)dialog.Controls.Find("setButton", true)[0]).PerformClick();
+                }
+            };
+            setter.Start();
+            ((ToolStripMenuItem)typeof(mainForm).GetField("saveSetMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+            setter.Dispose();
+
+            sendFrame(0);
             form.saveTickMethod(start.AddMinutes(30));
             Assert.Equal(2, Directory.GetFiles(folder).Length);
         }

@@ -22,6 +22,17 @@ namespace RENLATIA.Tests
             ((TextBox)control(form, "sensorIpBTextBox")).Text = "0";
             ((TextBox)control(form, "sensorIpCTextBox")).Text = "0";
             ((TextBox)control(form, "sensorIpDTextBox")).Text = lastOctet;
+            return messagesDuring(delegate
+            {
+                form.GetType().GetMethod("entryButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+            });
+        }
+
+        /// <summary>
+        /// Runs the step and returns how many message boxes it showed, closing each.
+        /// </summary>
+        private static int messagesDuring(Action step)
+        {
             int messages = 0;
             Timer closer = new Timer();
             closer.Interval = 100;
@@ -38,7 +49,7 @@ namespace RENLATIA.Tests
                 }
             };
             closer.Start();
-            form.GetType().GetMethod("entryButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+            step();
             closer.Stop();
             return messages;
         }
@@ -59,6 +70,18 @@ namespace RENLATIA.Tests
                 Assert.Equal(0, entry(form, 4, "5"));
                 Assert.Equal(1, entry(form, 5, "6"));
                 Assert.Equal(4, list.Items.Count);
+            }
+        }
+
+        [Fact]
+        public void theThirdAddressBoxMayBeEmptiedToTypeANewValue()
+        {
+            StringClass.setStringClass(1);
+            using (softLANSetForm form = new softLANSetForm(new SensorListClass(), GraphControlClass.Instance, new TabControl()))
+            {
+                TextBox thirdBox = (TextBox)control(form, "sensorIpCTextBox");
+                Assert.Equal(0, messagesDuring(delegate { thirdBox.Text = ""; }));
+                Assert.Equal("", thirdBox.Text);
             }
         }
     }
