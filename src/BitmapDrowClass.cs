@@ -254,7 +254,7 @@ namespace RENLATIA {
             //brushを設定
             Pen pen1 = new Pen(inColor, 4);
             SolidBrush strBrush = new SolidBrush(inColor);
-            Font drawFont = new Font("MS UI Gochic", inFontSize, FontStyle.Bold);
+            Font drawFont = new Font("MS UI Gothic", inFontSize, FontStyle.Bold);
             //描画
             graph2.DrawString(inStr, drawFont, strBrush, inX, inY);
 
@@ -279,11 +279,12 @@ namespace RENLATIA {
             //brushを設定
             Pen pen1 = new Pen(inColor, 4);
             SolidBrush strBrush = new SolidBrush(inColor);
-            Font drawFont = new Font("MS UI Gochic", inFontSize, FontStyle.Bold);
-            // The first brush is replaced without being disposed. The rectangle is filled before
-            // the text so the text stays visible on top of it.
+            Font drawFont = new Font("MS UI Gothic", inFontSize, FontStyle.Bold);
+            // The rectangle is filled before the text so the text stays visible on top of it.
+            strBrush.Dispose();
             strBrush = new SolidBrush(inSqColor);
             graph2.FillRectangle(strBrush,inSqX,inSqY,inSqWidth,inSqHeight);
+            strBrush.Dispose();
             strBrush = new SolidBrush(inColor);
             //描画
             graph2.DrawString(inStr, drawFont, strBrush, inX, inY);
@@ -291,7 +292,6 @@ namespace RENLATIA {
 
             graph2.Dispose();
             pen1.Dispose();
-            // Only the last brush, the text brush, is disposed here.
             strBrush.Dispose();
             drawFont.Dispose();
 

@@ -24,6 +24,7 @@ namespace RENLATIA
             int y = 0;
 
             //フォントを設定
+            drawFont.Dispose();
             drawFont = new Font(StringClass.langStr, (float)inFontSize, FontStyle.Bold);
 
             //引数がおかしい場合は，なにもせず返す
@@ -61,7 +62,7 @@ namespace RENLATIA
                             x = inX - 8 + xx;
                             y = inY - 8 + yy;
                             //範囲チェック
-                            if (x < inBmp.Width && 0 < x && y < inBmp.Height && 0 < y)
+                            if (x < inBmp.Width && 0 <= x && y < inBmp.Height && 0 <= y)
                             {
                                 inBmp.SetPixel(x, y, b.GetPixel(xx, yy));
                             }
@@ -93,7 +94,7 @@ namespace RENLATIA
                             x = inX + 8-b.Width + xx;
                             y = inY - 8 + yy;
                             //範囲チェック
-                            if (x < inBmp.Width && 0 < x && y < inBmp.Height && 0 < y)
+                            if (x < inBmp.Width && 0 <= x && y < inBmp.Height && 0 <= y)
                             {
                                 inBmp.SetPixel(x, y, b.GetPixel(xx, yy));
                             }
@@ -125,7 +126,7 @@ namespace RENLATIA
                             // the x offset.
                             y = inY+8-b.Height + yy;
                             //範囲チェック
-                            if (x < inBmp.Width && 0 < x && y < inBmp.Height && 0 < y)
+                            if (x < inBmp.Width && 0 <= x && y < inBmp.Height && 0 <= y)
                             {
                                 inBmp.SetPixel(x, y, b.GetPixel(xx, yy));
                             }
@@ -154,7 +155,7 @@ namespace RENLATIA
                             x = inX + 8-b.Width + xx;
                             y = inY + 8-b.Height +yy;
                             //範囲チェック
-                            if (x < inBmp.Width && 0 < x && y < inBmp.Height && 0 < y)
+                            if (x < inBmp.Width && 0 <= x && y < inBmp.Height && 0 <= y)
                             {
                                 inBmp.SetPixel(x, y, b.GetPixel(xx, yy));
                             }
@@ -261,7 +262,7 @@ namespace RENLATIA
         {
             Bitmap outBmp = (Bitmap) inBmp.Clone();
             Graphics g = Graphics.FromImage(outBmp);
-            Font drawFont = new Font("MS UI Gochic", (float) inFontSize, FontStyle.Bold);
+            Font drawFont = new Font("MS UI Gothic", (float) inFontSize, FontStyle.Bold);
             SolidBrush drawBrush = new SolidBrush(Color.White);
             Point[] p = new Point[3];
 
@@ -293,6 +294,7 @@ namespace RENLATIA
 
 
             // The inner triangle is inset by 3–4 px from the outer one, leaving a thin white rim.
+            drawBrush.Dispose();
             drawBrush = new SolidBrush(inPolygonColor);
             if (maxminFlag)
             {

@@ -136,7 +136,9 @@ namespace RENLATIA
                         messageLabel[index].Text = (string)inData;
                         break;
                     case (int)EnumClass.controlFlag.thermoImageBox:
+                        Image oldImage = imageBox[index].Image;
                         imageBox[index].Image = (Bitmap)((Bitmap)inData).Clone();
+                        if (oldImage != null) oldImage.Dispose();
                         // the range and the run state may have changed on the sensor's own tab
                         stateText(index, (SensorDataClass)sensorListC.SensorDataList[index]);
                         break;

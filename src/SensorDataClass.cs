@@ -1808,6 +1808,12 @@ namespace RENLATIA
                 {
                     tempRange = Math.Round(tempMinimum, 0);
                 }
+                // A scene within one whole degree keeps a range of 1, so the colour mapping never
+                // divides by zero.
+                if (tempRange >= RangeMax)
+                {
+                    tempRange = RangeMax - 1;
+                }
                 RangeMin = tempRange;
             }
             // t0Flag and t1Flag are the previous and current "any alarm status" values used for

@@ -131,11 +131,17 @@ namespace RENLATIA
 
         /// <summary>
         /// The image is cloned so the caller may dispose or reuse its own bitmap afterwards. A null
-        /// bitmap throws.
+        /// bitmap throws. The box is set on the UI thread, which disposes the clone it replaces.
         /// </summary>
         public void setImage(Bitmap inBitmap)
         {
-            thermoImageBox.Image = (Bitmap)inBitmap.Clone();
+            Bitmap image = (Bitmap)inBitmap.Clone();
+            ControlUtilClass.SafelyOperated(this, (MethodInvoker)delegate
+            {
+                Image oldImage = thermoImageBox.Image;
+                thermoImageBox.Image = image;
+                if (oldImage != null) oldImage.Dispose();
+            });
         }
 
         public Int32 getPictureBoxWidth()
@@ -362,14 +368,16 @@ namespace RENLATIA
         }
 
         /// <summary>
-        /// The ValueChanged handlers are detached so these two assignments do not raise them, and
-        /// are attached again afterwards. Each value is clamped first because a NumericUpDown
+        /// The ValueChanged and TextChanged handlers are detached so these two assignments do not
+        /// raise them, and are attached again afterwards. Each value is clamped first because a NumericUpDown
         /// throws ArgumentOutOfRangeException when Value is set outside Minimum..Maximum.
         /// </summary>
         public void firstSetMaxMin(Double inMax, Double inMin)
         {
             maxRange.ValueChanged -= new EventHandler(maxRange_ValueChanged);       //Control Hunting Which need Double Event
             minRange.ValueChanged -= new EventHandler(minRange_ValueChanged);       //Control Hunting Which need Double Event
+            maxRange.TextChanged -= new EventHandler(maxRange_TextChanged);
+            minRange.TextChanged -= new EventHandler(minRange_TextChanged);
             if (inMax > (Double)maxRange.Maximum) inMax = (Double)maxRange.Maximum;
             if (inMax < (Double)maxRange.Minimum) inMax = (Double)maxRange.Minimum;
             if (inMin > (Double)minRange.Maximum) inMin = (Double)minRange.Maximum;
@@ -378,6 +386,8 @@ namespace RENLATIA
             minRange.Value = (decimal) inMin;
             maxRange.ValueChanged += new EventHandler(maxRange_ValueChanged);
             minRange.ValueChanged += new EventHandler(minRange_ValueChanged);
+            maxRange.TextChanged += new EventHandler(maxRange_TextChanged);
+            minRange.TextChanged += new EventHandler(minRange_TextChanged);
         }
     }
 }

@@ -39,6 +39,11 @@ namespace RENLATIA.Tests
 
             Assert.Equal(300, sensorData.RangeMax);
             Assert.Equal(18, sensorData.RangeMin);
+
+            // a scene within one whole degree keeps a range to map its colours on
+            sendFrame(sensorData, (x, y) => 250);
+            Assert.Equal(25, sensorData.RangeMax);
+            Assert.Equal(24, sensorData.RangeMin);
         }
 
         [Fact]
