@@ -4885,6 +4885,12 @@ namespace RENLATIA
         /// </summary>
         public void WDTResetCancelCommandReceiveSendMethod()
         {
+            // The frame is kept in its own buffer; it is what goes out.
+            this.byteDataArrayList.Clear();
+            if (WDTResetCancelCommandByteData != null)
+            {
+                this.byteDataArrayList.Add(WDTResetCancelCommandByteData.Clone());
+            }
             partitionCount = 0;
             partitionMax = this.byteDataArrayList.Count;
             if (partitionMax == 0)
@@ -5012,7 +5018,7 @@ namespace RENLATIA
             receiveMessage += "\r\n\r\n";
             receiveMessage += "setGetSelfResetParameterCommandReceive\r\n";
             longData.HHByte = receiveBytes[10];
-            receiveMessage += longData.floatData.ToString() + "\r\n";
+            receiveMessage += receiveBytes[10].ToString() + "\r\n";
 
             if (receiveBytes[10] == 0)
             {

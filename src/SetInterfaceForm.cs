@@ -185,7 +185,7 @@ namespace RENLATIA
             else
             {
                 StringClass.setStringClass(1);
-                StringClass.timeCi = System.Globalization.CultureInfo.GetCultureInfo(1033);
+                StringClass.timeCi = System.Globalization.CultureInfo.GetCultureInfo(2057);
                 Properties.Settings.Default.langSelect = 1;
             }
             Properties.Settings.Default.Save();
@@ -263,7 +263,7 @@ namespace RENLATIA
                 try
                 {
                     // The port name is saved before open(). If open() throws, the form stays open
-                    // with the name already stored.
+                    // with the name already stored, and hands on no interface.
                     Properties.Settings.Default.comport = selectComName;
                     Properties.Settings.Default.Save();
                     communicationInterfaceC.open();
@@ -272,6 +272,8 @@ namespace RENLATIA
                 }
                 catch
                 {
+                    communicationInterfaceC = null;
+                    messageTextBox.Text = "Port Open Error!";
                 }
             }
             else
@@ -284,8 +286,17 @@ namespace RENLATIA
                 cc.SerialFlag = false;
                 communicationInterfaceC = mLanClass;
                 communicationInterfaceC.SerialFlag = false;
-                communicationInterfaceC.open();
-                this.Close();
+                try
+                {
+                    communicationInterfaceC.open();
+                    this.Close();
+                }
+                catch
+                {
+                    // The port is taken: the form stays open and hands on no interface.
+                    communicationInterfaceC = null;
+                    messageTextBox.Text = "Port Open Error!";
+                }
             }
         }
 
@@ -387,9 +398,10 @@ namespace RENLATIA
         private void serialBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             MethodInvoker mmd;
-            // On success the port name is saved to comport and opened, and the form closes whether
-            // or not open() succeeded. On failure the controls are re-enabled so the user can try
+            // On success the port name is saved to comport and opened, and the form closes once
+            // open() has succeeded. On failure the controls are re-enabled so the user can try
             // again or pick another interface.
+            bool openFlag = false;
             if (serialSetFlag == true)
             {
                 mmd = delegate
@@ -417,17 +429,29 @@ namespace RENLATIA
                         Properties.Settings.Default.Save();
 
                         communicationInterfaceC.open();
+                        openFlag = true;
                     }
                     catch
                     {
+                        communicationInterfaceC = null;
+                        serialSetFlag = false;
+                        waitProgressBar.Value = 0;
+                        messageTextBox.Text = "Port Open Error!";
                     }
 
                 };
 
                 ControlUtilClass.SafelyOperated(this, mmd);
 
-                serialBackgroundWorker.Dispose();
-                this.Close();
+                if (openFlag)
+                {
+                    serialBackgroundWorker.Dispose();
+                    this.Close();
+                }
+                else
+                {
+                    this.setButton(true);
+                }
             }
             else
             {

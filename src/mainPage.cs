@@ -92,6 +92,9 @@ namespace RENLATIA
 			}
 			catch
 			{
+				// A port that cannot be bound is the caller's to report; nothing is open.
+				this.udpClt = null;
+				throw;
 			}
 		}
 
@@ -113,6 +116,12 @@ namespace RENLATIA
 		/// <param name="ar"></param>
 		private void udpClt_DataReceived(IAsyncResult ar)
 		{
+			System.Net.Sockets.UdpClient udpclt = (System.Net.Sockets.UdpClient)ar.AsyncState;
+			// The last callback of a closed socket leaves the gate to the socket of a later open.
+			if (udpclt != this.udpClt)
+			{
+				return;
+			}
 			// 受信データを処理する
 			try
 			{
@@ -123,7 +132,6 @@ namespace RENLATIA
 				{
 					// 万が一受信処理時間が送信処理時間とクロスした時に、別スレッドが2重に割込んだ場合、
 					// 実質的に上位スレッド処理は動かなくなる
-					System.Net.Sockets.UdpClient udpclt = (System.Net.Sockets.UdpClient)ar.AsyncState;
 					System.Net.IPEndPoint ip = null;
 					this.udpReceiveData = udpclt.EndReceive(ar, ref ip);
 					this.hostIP = ip;
@@ -134,13 +142,25 @@ namespace RENLATIA
 					// the CompareExchange gate.
 					syncPoint = 0;
 					// Receiving continues only because each handled datagram posts the next
-					// BeginReceive; if an exception is swallowed before this line, reception stops
-					// until close and open.
+					// BeginReceive.
 					udpclt.BeginReceive(new AsyncCallback(udpClt_DataReceived), udpclt);
 				}
 			}
 			catch
 			{
+				// A datagram that failed, or a handler that threw, releases the gate, and the
+				// socket that is still open goes on receiving.
+				syncPoint = 0;
+				if (udpclt == this.udpClt)
+				{
+					try
+					{
+						udpclt.BeginReceive(new AsyncCallback(udpClt_DataReceived), udpclt);
+					}
+					catch
+					{
+					}
+				}
 			}
 		}
 		#endregion

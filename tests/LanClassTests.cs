@@ -1,7 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using Xunit;
 
@@ -25,20 +25,6 @@ namespace RENLATIA.Tests
             }
         }
 
-        /// <summary>
-        /// Closes and waits until the closed socket's pending receive has ended (it leaves syncPoint
-        /// at 1), so that it cannot take the gate from the socket of a later open.
-        /// </summary>
-        private static void close(LanClass lan)
-        {
-            FieldInfo syncPoint = typeof(LanClass).GetField("syncPoint", BindingFlags.NonPublic | BindingFlags.Static);
-            lan.close();
-            for (int i = 0; i < 1000 && (int)syncPoint.GetValue(null) == 0; i++)
-            {
-                Thread.Sleep(10);
-            }
-        }
-
         [Fact]
         public void receivesADatagramAndAgainAfterCloseAndOpen()
         {
@@ -57,18 +43,69 @@ namespace RENLATIA.Tests
                 lan.open();
                 sendTo(lan.PortNo, new byte[] { 1, 2, 3 });
                 Assert.True(arrived.WaitOne(10000));
-                close(lan);
+                lan.close();
                 lan.open();
                 sendTo(lan.PortNo, new byte[] { 4, 5 });
                 Assert.True(arrived.WaitOne(10000));
             }
             finally
             {
-                close(lan);
+                lan.close();
                 lan.receiveEvent -= handler;
             }
             Assert.Equal(new byte[] { 1, 2, 3 }, received[0]);
             Assert.Equal(new byte[] { 4, 5 }, received[1]);
+        }
+
+        [Fact]
+        public void aHandlerThatThrowsDoesNotStopTheReceiving()
+        {
+            LanClass lan = LanClass.Instance;
+            lan.PortNo = freePort();
+            AutoResetEvent arrived = new AutoResetEvent(false);
+            CommandClass.CommandReceiveEventHandler handler = delegate(object sender, ReceiveEventArgs e)
+            {
+                arrived.Set();
+                if (e.eventByteData[0] == 1)
+                {
+                    throw new InvalidOperationException();
+                }
+            };
+            lan.receiveEvent += handler;
+            try
+            {
+                lan.open();
+                sendTo(lan.PortNo, new byte[] { 1 });
+                Assert.True(arrived.WaitOne(10000));
+                sendTo(lan.PortNo, new byte[] { 2 });
+                Assert.True(arrived.WaitOne(10000));
+            }
+            finally
+            {
+                lan.close();
+                lan.receiveEvent -= handler;
+            }
+        }
+
+        [Fact]
+        public void openOnAPortInUseFails()
+        {
+            LanClass lan = LanClass.Instance;
+            lan.PortNo = freePort();
+            using (Socket taken = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            {
+                // another program's socket, which shares its port with no one
+                taken.ExclusiveAddressUse = true;
+                taken.Bind(new IPEndPoint(IPAddress.Any, lan.PortNo));
+                try
+                {
+                    Assert.Throws<SocketException>(() => lan.open());
+                }
+                finally
+                {
+                    lan.close();
+                }
+            }
         }
 
         [Fact]
@@ -107,7 +144,7 @@ namespace RENLATIA.Tests
             }
             finally
             {
-                close(lan);
+                lan.close();
                 lan.receiveEvent -= new CommandClass.CommandReceiveEventHandler(commandC.dataReflesh);
                 commandC.dataReceiveEvent -= dataHandler;
             }
