@@ -401,7 +401,6 @@ namespace RENLATIA
             // On success the port name is saved to comport and opened, and the form closes once
             // open() has succeeded. On failure the controls are re-enabled so the user can try
             // again or pick another interface.
-            bool openFlag = false;
             if (serialSetFlag == true)
             {
                 mmd = delegate
@@ -429,7 +428,6 @@ namespace RENLATIA
                         Properties.Settings.Default.Save();
 
                         communicationInterfaceC.open();
-                        openFlag = true;
                     }
                     catch
                     {
@@ -443,7 +441,8 @@ namespace RENLATIA
 
                 ControlUtilClass.SafelyOperated(this, mmd);
 
-                if (openFlag)
+                // A port that failed to open has cleared serialSetFlag.
+                if (serialSetFlag)
                 {
                     serialBackgroundWorker.Dispose();
                     this.Close();
