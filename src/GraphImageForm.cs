@@ -801,7 +801,7 @@ namespace RENLATIA
         /// </summary>
         public void setDateTime(DateTime[] inDateTime)
         {
-            if (inDateTime.Length < 512)
+            if (inDateTime.Length < GraphControlClass.GRAPHDATAMAX)
             {
                 return;
             }
@@ -926,9 +926,9 @@ namespace RENLATIA
             this.range1Label.Text = Math.Round((2 * range + min), 1).ToString("0.0", StringClass.ci);
             this.range0Label.Text = Math.Round((3 * range + min), 1).ToString("0.0", StringClass.ci);
 
-            // For language setting 5, the time labels are drawn 2 points smaller, and the leftmost
+            // For Korean (Lang.ROK), the time labels are drawn 2 points smaller, and the leftmost
             // one 1 point smaller.
-            if (StringClass.selectedLang == 5)
+            if (StringClass.selectedLang == (int)StringClass.Lang.ROK)
             {
                 this.time0Label.Font = new Font(this.time0Label.Font.FontFamily, this.time0Label.Font.Size - 2);
                 this.time1Label.Font = new Font(this.time1Label.Font.FontFamily, this.time1Label.Font.Size - 2);
