@@ -89,9 +89,8 @@ namespace RENLATIA
             }
 
             // バックスペースはありとする
-            if (e.KeyChar == 8)
+            if (e.KeyChar == (char)Keys.Back)
             {
-                // 8 is the backspace character code.
                 e.Handled = false;
             }
 
@@ -235,8 +234,8 @@ namespace RENLATIA
 
                 // センサデータ作成
                 sensorData = new SensorDataClass(
-                    48,
-                    47,
+                    ConstClass.XSIZE,
+                    ConstClass.YSIZE,
                     graphControlC.GraphList);
 
                 // センサNo
