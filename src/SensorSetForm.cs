@@ -580,7 +580,7 @@ namespace RENLATIA
             {
                 // The dot radius grows with its index: i = 0 gives 3 * 0.2 = 0.6 px, and i = 7
                 // gives 3 * (0.8 + 0.2), about 3.0 px.
-                float r = (float)((3.0f) * (i * 0.1142857f + 0.200f));
+                float r = 3.0f * (i * 0.1142857f + 0.200f);
 
                 Matrix mtx = new Matrix();
                 // With MatrixOrder.Append the steps run in order. Each dot is pushed 10 px out

@@ -723,8 +723,8 @@ namespace RENLATIA
             // The stored interval is split into hours, minutes and seconds for the spinners, for
             // example 3725 seconds gives 1 h, 2 m and 5 s. The hour spinner's maximum is 23, so an
             // interval of 86400 seconds or more makes the Value assignment throw.
-            tmpH = (int)interval / 3600;
-            tmpM = (int)(interval - tmpH * 3600) / 60;
+            tmpH = interval / 3600;
+            tmpM = (interval - tmpH * 3600) / 60;
             tmpS = interval - tmpH * 3600 - tmpM * 60;
             intervalHUpDown.Value = (decimal)tmpH;
             intervalMUpDown.Value = (decimal)tmpM;
@@ -732,8 +732,8 @@ namespace RENLATIA
 
             // The save time is split the same way. The hour spinner keeps the NumericUpDown
             // default maximum of 100, so the save time must be under 101 hours.
-            tmpH = (int)setTime / 3600;
-            tmpM = (int)(setTime - tmpH * 3600) / 60;
+            tmpH = setTime / 3600;
+            tmpM = (setTime - tmpH * 3600) / 60;
             tmpS = setTime - tmpH * 3600 - tmpM * 60;
             hourUpDown.Value = (decimal)tmpH;
             minuteUpDown.Value = (decimal)tmpM;
