@@ -11,13 +11,13 @@ using RENLATIA.Properties;
 
 namespace RENLATIA
 {
+    /// <summary>
+    /// Settings dialog. Applies the language, temperature unit and decimal separator to
+    /// StringClass and the user settings, then opens the LAN or serial connection exposed
+    /// through CommunicationInterfaceC.
+    /// </summary>
     public partial class SetInterfaceForm : Form
     {
-        /// <summary>
-        /// Settings dialog. Applies the language, temperature unit and decimal separator to
-        /// StringClass and the user settings, then opens the LAN or serial connection exposed
-        /// through CommunicationInterfaceC.
-        /// </summary>
         private CommandClass cc;
         private CommunicationInterfaceClass communicationInterfaceC;
 
@@ -473,7 +473,7 @@ namespace RENLATIA
             CommandClass cc = CommandClass.Instance;
             int waitCount = 0;
             MethodInvoker mmd;
-            bool retryFlag = false;
+            bool receiveFlag = false;
             int retryCount = 0;
 
             while (true)
@@ -506,7 +506,7 @@ namespace RENLATIA
                         };
                         ControlUtilClass.SafelyOperated(this, mmd);
 
-                        retryFlag = true;
+                        receiveFlag = true;
 
                         break;
                     }
@@ -521,7 +521,7 @@ namespace RENLATIA
                         };
                         ControlUtilClass.SafelyOperated(this, mmd);
 
-                        retryFlag = false;
+                        receiveFlag = false;
                         waitCount = 0;
                         break;
                     }
@@ -530,9 +530,9 @@ namespace RENLATIA
                     waitCount++;
                 }
 
-                if (retryFlag == true)
+                if (receiveFlag == true)
                 {
-                    retryFlag = false;
+                    receiveFlag = false;
                     retryCount = 0;
                     break;
                 }
