@@ -725,10 +725,10 @@ namespace RENLATIA
        
             for(int i=0;i<inListView.Items.Count;i++)
             {
-                ListViewItem temp;
-                temp = (ListViewItem)inListView.Items[i].Clone();
-                temp.Checked = inListView.Items[i].Checked;
-                this.graphListView.Items.Add(temp);
+                ListViewItem item;
+                item = (ListViewItem)inListView.Items[i].Clone();
+                item.Checked = inListView.Items[i].Checked;
+                this.graphListView.Items.Add(item);
             }      
         }
 
