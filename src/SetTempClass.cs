@@ -182,7 +182,7 @@ namespace RENLATIA {
                     imageArray[4 * (x + y * araySizeX) + 1] = (byte)ColorClass.readColorG(this.colorNo, (int)work);
                     imageArray[4 * (x + y * araySizeX) + 2] = (byte)ColorClass.readColorR(this.colorNo, (int)work);
                     // Alpha is always 255, so every pixel is fully opaque.
-                    imageArray[4 * (x + y * araySizeX) + 3] = (byte)255;
+                    imageArray[4 * (x + y * araySizeX) + 3] = 255;
                 }
             }
 
@@ -227,7 +227,7 @@ namespace RENLATIA {
                     if (inAdFlag == false) {
                         // Without black-body correction the raw value is in tenths of a degree:
                         // 253 becomes 25.3 and is then converted to the current scale.
-                        temp = (double)((double)inData[i] / 10);
+                        temp = (double)inData[i] / 10;
 
                         switch (this.rotNo) {
                             case 0:
@@ -258,19 +258,19 @@ namespace RENLATIA {
                         temp = inData[i];
                         switch (this.rotNo) {
                             case 0:
-                                this.sensorTemp[i - 1, (inLineNo - 1)] = (double)temp;
+                                this.sensorTemp[i - 1, (inLineNo - 1)] = temp;
                                 break;
                             case 1:
-                                this.sensorTemp[i - 1, this.sensorTemp.GetLength(1) - 1 - (inLineNo - 1)] = (double)temp;
+                                this.sensorTemp[i - 1, this.sensorTemp.GetLength(1) - 1 - (inLineNo - 1)] = temp;
                                 break;
                             case 2:
-                                this.sensorTemp[this.sensorTemp.GetLength(0) - 1 - (i - 1), (inLineNo - 1)] = (double)temp;
+                                this.sensorTemp[this.sensorTemp.GetLength(0) - 1 - (i - 1), (inLineNo - 1)] = temp;
                                 break;
                             case 3:
-                                this.sensorTemp[this.sensorTemp.GetLength(0) - 1 - (i - 1), this.sensorTemp.GetLength(1) - 1 - (inLineNo - 1)] = (double)temp;
+                                this.sensorTemp[this.sensorTemp.GetLength(0) - 1 - (i - 1), this.sensorTemp.GetLength(1) - 1 - (inLineNo - 1)] = temp;
                                 break;
                             default:
-                                this.sensorTemp[i - 1, (inLineNo - 1)] = (double)temp;
+                                this.sensorTemp[i - 1, (inLineNo - 1)] = temp;
                                 break;
                         }
                     }
@@ -280,7 +280,7 @@ namespace RENLATIA {
                 // Line 0 fills blackData instead of the image and uses the same skipping of the
                 // first and last elements.
                 for (int i = 1; i < inData.Length - 1; i++) {
-                    this.blackData[i - 1] = (double)(inData[i]);
+                    this.blackData[i - 1] = inData[i];
                 }
             }
         }

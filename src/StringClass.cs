@@ -46,7 +46,7 @@ namespace RENLATIA
         /// family name is passed through exactly as written, and if no installed font matches it,
         /// GDI+ substitutes a default family.
         /// </summary>
-        public static System.Drawing.Font langFont = new System.Drawing.Font("MS UI Gothic", (float)10, System.Drawing.FontStyle.Regular);
+        public static System.Drawing.Font langFont = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular);
         public static string langStr = "MS UI Gothic";
         /// <summary>
         /// ci is null until setPoint runs. timeCi is never assigned in this class.
