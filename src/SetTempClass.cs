@@ -18,7 +18,7 @@ namespace RENLATIA {
         private int minY;
         private int rotNo;
 
-        private int colorNo = 1;
+        private int colorNo = (int)EnumClass.colorNoList.Iron;
 
         private int currentTempScaleType;
 
@@ -230,19 +230,19 @@ namespace RENLATIA {
                         temp = (double)inData[i] / 10;
 
                         switch (this.rotNo) {
-                            case 0:
+                            case (int)EnumClass.rotEnum.Normal:
                                 // Line numbers start at 1, so line 1 goes to row 0. The rotNo
                                 // cases mirror the row, the column or both; any other value is
                                 // treated like 0.
                                 this.sensorTemp[i - 1, (inLineNo - 1)] = CalculateTemp(temp);
                                 break;
-                            case 1:
+                            case (int)EnumClass.rotEnum.upsideDown:
                                 this.sensorTemp[i - 1, this.sensorTemp.GetLength(1) - 1 - (inLineNo - 1)] = CalculateTemp(temp);
                                 break;
-                            case 2:
+                            case (int)EnumClass.rotEnum.mirror:
                                 this.sensorTemp[this.sensorTemp.GetLength(0) - 1 -(i - 1), (inLineNo - 1)] = CalculateTemp(temp);
                                 break;
-                            case 3:
+                            case (int)EnumClass.rotEnum.upsideDownMirror:
                                 this.sensorTemp[this.sensorTemp.GetLength(0) - 1 - (i - 1), this.sensorTemp.GetLength(1) - 1 - (inLineNo - 1)] = CalculateTemp(temp);
                                 break;
                             default:
@@ -257,16 +257,16 @@ namespace RENLATIA {
                         // by 10 and no scale conversion.
                         temp = inData[i];
                         switch (this.rotNo) {
-                            case 0:
+                            case (int)EnumClass.rotEnum.Normal:
                                 this.sensorTemp[i - 1, (inLineNo - 1)] = temp;
                                 break;
-                            case 1:
+                            case (int)EnumClass.rotEnum.upsideDown:
                                 this.sensorTemp[i - 1, this.sensorTemp.GetLength(1) - 1 - (inLineNo - 1)] = temp;
                                 break;
-                            case 2:
+                            case (int)EnumClass.rotEnum.mirror:
                                 this.sensorTemp[this.sensorTemp.GetLength(0) - 1 - (i - 1), (inLineNo - 1)] = temp;
                                 break;
-                            case 3:
+                            case (int)EnumClass.rotEnum.upsideDownMirror:
                                 this.sensorTemp[this.sensorTemp.GetLength(0) - 1 - (i - 1), this.sensorTemp.GetLength(1) - 1 - (inLineNo - 1)] = temp;
                                 break;
                             default:
@@ -294,14 +294,14 @@ namespace RENLATIA {
             // inTemp is treated as Celsius. For example, 25.0 gives 77.0 in Fahrenheit or 298.15
             // in Kelvin; an unknown scale returns Celsius.
             switch (this.currentTempScaleType) {
-                case 0:
+                case (int)EnumClass.TempScaleType.Celsius:
                     temp = inTemp;
                     break;
-                case 1:
+                case (int)EnumClass.TempScaleType.Fahrenheit:
                     //Cから°Fを求める式  　°F= (℃ × 1.8) ＋ 32  
                     temp = ((1.8 * inTemp) + 32);
                     break;
-                case 2:
+                case (int)EnumClass.TempScaleType.Kelvin:
                     //絶対温度にもどす
                     temp = (inTemp + 273.15);
                     break;
