@@ -160,8 +160,8 @@ namespace RENLATIA
             if (Disposing)
                 return;
  
-            MethodInvoker result = delegate() { this.controlButton.Text = inStr; };            
-            ControlUtilClass.SafelyOperated(this, result);
+            MethodInvoker method = delegate() { this.controlButton.Text = inStr; };            
+            ControlUtilClass.SafelyOperated(this, method);
         }
 
         /// <summary>
@@ -170,24 +170,24 @@ namespace RENLATIA
         /// </summary>
         public void setMaxRangeStatus(Double inMax, Double inMin)
         {
-            MethodInvoker a = delegate()
+            MethodInvoker method = delegate()
             {
                 maxRange.Maximum = (decimal) inMax;
                 maxRange.Minimum = (decimal) inMin;
             };
 
-            ControlUtilClass.SafelyOperated(this, a);
+            ControlUtilClass.SafelyOperated(this, method);
         }
 
         public void setMinRangeStatus(Double inMax, Double inMin)
         {
-            MethodInvoker result = delegate()
+            MethodInvoker method = delegate()
             {
                 minRange.Maximum = (decimal) inMax;
                 minRange.Minimum = (decimal) inMin;
             };
 
-            ControlUtilClass.SafelyOperated(this, result);
+            ControlUtilClass.SafelyOperated(this, method);
         }
 
         public void setMaxRange(Double inMaxData)
@@ -198,14 +198,14 @@ namespace RENLATIA
             // The value is clamped into the current bounds because setting Value outside them
             // throws. For example, with Maximum 100 and Minimum 0, 150 becomes 100. A NaN or a
             // double beyond the decimal range throws OverflowException on the cast.
-            MethodInvoker a = delegate()
+            MethodInvoker method = delegate()
             {
                 decimal dAppend = (decimal)inMaxData;
                 if (dAppend > maxRange.Maximum) dAppend = maxRange.Maximum;
                 if (dAppend < maxRange.Minimum) dAppend = maxRange.Minimum;
                 maxRange.Value = dAppend;
             };
-            ControlUtilClass.SafelyOperated(this, a);
+            ControlUtilClass.SafelyOperated(this, method);
         }
 
         public void setMinRange(Double inMinData)
@@ -214,7 +214,7 @@ namespace RENLATIA
                 return;
 
             // Same clamping as setMaxRange, against the bounds of minRange.
-            MethodInvoker a = delegate()
+            MethodInvoker method = delegate()
             {
                 decimal dAppend = (decimal)inMinData;
                 if (dAppend > minRange.Maximum) dAppend = minRange.Maximum;
@@ -222,7 +222,7 @@ namespace RENLATIA
                 minRange.Value = dAppend;
             };
 
-            ControlUtilClass.SafelyOperated(this, a);
+            ControlUtilClass.SafelyOperated(this, method);
         }
 
 
@@ -241,8 +241,8 @@ namespace RENLATIA
             if (Disposing)
                 return;
 
-            MethodInvoker result = delegate() { this.xBox.Text = inXStr; };
-            ControlUtilClass.SafelyOperated(this, result);
+            MethodInvoker method = delegate() { this.xBox.Text = inXStr; };
+            ControlUtilClass.SafelyOperated(this, method);
         }
 
         public void setYBox(String inYStr)
@@ -250,8 +250,8 @@ namespace RENLATIA
             if (Disposing)
                 return;
 
-            MethodInvoker result = delegate() { this.yBox.Text = inYStr; };            
-            ControlUtilClass.SafelyOperated(this, result);
+            MethodInvoker method = delegate() { this.yBox.Text = inYStr; };            
+            ControlUtilClass.SafelyOperated(this, method);
         }
 
         public void setTempBox(String inTempStr)
@@ -259,8 +259,8 @@ namespace RENLATIA
             if (Disposing)
                 return;
 
-            MethodInvoker result = delegate() { this.tempBox.Text = inTempStr; };
-            ControlUtilClass.SafelyOperated(this, result);
+            MethodInvoker method = delegate() { this.tempBox.Text = inTempStr; };
+            ControlUtilClass.SafelyOperated(this, method);
         }
 
         /// <summary>
@@ -317,20 +317,19 @@ namespace RENLATIA
         /// </summary>
         private void ThermoImageControlV1_00_Resize(object sender, EventArgs e)
         {
-            Point a;
-            a = new Point();
+            Point labelLocation = new Point();
 
-            a.X = colorButton.Location.X + 54;
-            a.Y = colorButton.Location.Y + 3 * colorButton.Height / 4;
-            rangeLabel1.Location = a;
+            labelLocation.X = colorButton.Location.X + 54;
+            labelLocation.Y = colorButton.Location.Y + 3 * colorButton.Height / 4;
+            rangeLabel1.Location = labelLocation;
 
-            a.X = colorButton.Location.X + 54;
-            a.Y = colorButton.Location.Y + 2 * colorButton.Height / 4;
-            rangeLabel2.Location = a;
+            labelLocation.X = colorButton.Location.X + 54;
+            labelLocation.Y = colorButton.Location.Y + 2 * colorButton.Height / 4;
+            rangeLabel2.Location = labelLocation;
 
-            a.X = colorButton.Location.X + 54;
-            a.Y = colorButton.Location.Y + 1 * colorButton.Height / 4;
-            rangeLabel3.Location = a;
+            labelLocation.X = colorButton.Location.X + 54;
+            labelLocation.Y = colorButton.Location.Y + 1 * colorButton.Height / 4;
+            rangeLabel3.Location = labelLocation;
         } 
 
         /// <summary>
@@ -351,20 +350,20 @@ namespace RENLATIA
 
         public void rangeLabel1Text(String inStr)
         {
-            MethodInvoker result = delegate() { this.rangeLabel1.Text = inStr; };
-            ControlUtilClass.SafelyOperated(this, result);
+            MethodInvoker method = delegate() { this.rangeLabel1.Text = inStr; };
+            ControlUtilClass.SafelyOperated(this, method);
         }
 
         public void rangeLabel2Text(String inStr)
         {
-            MethodInvoker result = delegate() { this.rangeLabel2.Text = inStr; };
-            ControlUtilClass.SafelyOperated(this, result);            
+            MethodInvoker method = delegate() { this.rangeLabel2.Text = inStr; };
+            ControlUtilClass.SafelyOperated(this, method);            
         }
 
         public void rangeLabel3Text(String inStr)
         {
-            MethodInvoker result = delegate() { this.rangeLabel3.Text = inStr; };
-            ControlUtilClass.SafelyOperated(this, result);
+            MethodInvoker method = delegate() { this.rangeLabel3.Text = inStr; };
+            ControlUtilClass.SafelyOperated(this, method);
         }
 
         /// <summary>
