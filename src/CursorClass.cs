@@ -10,7 +10,7 @@ namespace RENLATIA
     /// </summary>
     public class CursorClass
     {
-        static private Font drawFont = new Font(StringClass.langStr, (float)11, FontStyle.Bold);
+        static private Font drawFont = new Font(StringClass.langStr, 11F, FontStyle.Bold);
         static private SolidBrush drawBrush= new SolidBrush(Color.White);
 
         /**
@@ -25,7 +25,7 @@ namespace RENLATIA
 
             //フォントを設定
             drawFont.Dispose();
-            drawFont = new Font(StringClass.langStr, (float)inFontSize, FontStyle.Bold);
+            drawFont = new Font(StringClass.langStr, inFontSize, FontStyle.Bold);
 
             //引数がおかしい場合は，なにもせず返す
             if (inBmp.Width < inX || inBmp.Height < inY)
@@ -38,7 +38,7 @@ namespace RENLATIA
 
             // The anchor image puts the pointer tip 8 px in from its top-left corner, so the
             // image's top-left lands at (inX-8, inY-8).
-            if ((inX < (int)inBmp.Width / 2) && (inY < (int)inBmp.Height / 2))
+            if ((inX < inBmp.Width / 2) && (inY < inBmp.Height / 2))
             {
                 //Cursorデータを格納
                 b = RENLATIA.Properties.Resources.cursorA;
@@ -72,7 +72,7 @@ namespace RENLATIA
 
             }
 
-            else if ((inX>= (int)inBmp.Width / 2) && (inY < (int)inBmp.Height / 2))
+            else if ((inX>= inBmp.Width / 2) && (inY < inBmp.Height / 2))
             {
                 //Cursorデータを格納
                 b =RENLATIA.Properties.Resources.cursorB;
@@ -104,7 +104,7 @@ namespace RENLATIA
 
             }
 
-            else if ((inX < (int) inBmp.Width / 2) && (inY>= (int)inBmp.Height / 2))
+            else if ((inX < inBmp.Width / 2) && (inY>= inBmp.Height / 2))
             {
                 //Cursorデータを格納
                 b = RENLATIA.Properties.Resources.cursorC;
@@ -135,7 +135,7 @@ namespace RENLATIA
                 }
 
             }
-            else if ((inX >= (int)inBmp.Width / 2) && (inY >= (int)inBmp.Height / 2))
+            else if ((inX >= inBmp.Width / 2) && (inY >= inBmp.Height / 2))
             {
                 //Cursorデータを格納
                 b = RENLATIA.Properties.Resources.cursorD;
@@ -180,7 +180,7 @@ namespace RENLATIA
         {
             Bitmap outBmp = (Bitmap)inBmp.Clone();
             Graphics g = Graphics.FromImage(outBmp);
-            Font drawFont = new Font(StringClass.langStr, (float) inFontSize, FontStyle.Bold);
+            Font drawFont = new Font(StringClass.langStr, inFontSize, FontStyle.Bold);
             SolidBrush drawBrush = new SolidBrush(Color.White);
             Point[] p = new Point[3];
 
@@ -262,7 +262,7 @@ namespace RENLATIA
         {
             Bitmap outBmp = (Bitmap) inBmp.Clone();
             Graphics g = Graphics.FromImage(outBmp);
-            Font drawFont = new Font("MS UI Gothic", (float) inFontSize, FontStyle.Bold);
+            Font drawFont = new Font("MS UI Gothic", inFontSize, FontStyle.Bold);
             SolidBrush drawBrush = new SolidBrush(Color.White);
             Point[] p = new Point[3];
 
