@@ -80,44 +80,44 @@ namespace RENLATIA {
         /// 画像データをBitmapにして返す
         /// </summary>
         public static Bitmap setImageForm(int xsize, int ysize) {
-            Bitmap kyoshitsu = new Bitmap(xsize, ysize);
+            Bitmap outBmp = new Bitmap(xsize, ysize);
 
             //画像として、データを表示
-            Rectangle ee = new Rectangle(0, 0, kyoshitsu.Width, kyoshitsu.Height);
-            BitmapData pic1 = kyoshitsu.LockBits(ee, ImageLockMode.WriteOnly, kyoshitsu.PixelFormat);
+            Rectangle rect = new Rectangle(0, 0, outBmp.Width, outBmp.Height);
+            BitmapData pic1 = outBmp.LockBits(rect, ImageLockMode.WriteOnly, outBmp.PixelFormat);
             IntPtr ptr = pic1.Scan0;
             // For the default 32bpp format the stride is xsize * 4, so InData must be xsize *
             // ysize * 4 bytes.
-            int byu = pic1.Stride * kyoshitsu.Height;
+            int byteCount = pic1.Stride * outBmp.Height;
             // If InData does not match the locked buffer size exactly, the bits are unlocked first
             // and null is returned instead of copying a partial image. Callers must check for
             // null.
-            if (byu != inData.Length) {
-                kyoshitsu.UnlockBits(pic1);
+            if (byteCount != inData.Length) {
+                outBmp.UnlockBits(pic1);
                 return null;
             }
-            Marshal.Copy(inData, 0, ptr, byu);
-            kyoshitsu.UnlockBits(pic1);
-            return kyoshitsu;
+            Marshal.Copy(inData, 0, ptr, byteCount);
+            outBmp.UnlockBits(pic1);
+            return outBmp;
         }
         /// <summary>
         /// 画像データをBitmapにして返す
         /// </summary>
         public static Bitmap setImageControl(int xsize, int ysize) {
-            Bitmap kyoshitsu = new Bitmap(xsize, ysize);
+            Bitmap outBmp = new Bitmap(xsize, ysize);
 
             //画像として、データを表示
-            Rectangle ee = new Rectangle(0, 0, kyoshitsu.Width, kyoshitsu.Height);
-            BitmapData pic1 = kyoshitsu.LockBits(ee, ImageLockMode.WriteOnly, kyoshitsu.PixelFormat);
+            Rectangle rect = new Rectangle(0, 0, outBmp.Width, outBmp.Height);
+            BitmapData pic1 = outBmp.LockBits(rect, ImageLockMode.WriteOnly, outBmp.PixelFormat);
             IntPtr ptr = pic1.Scan0;
-            int byu = pic1.Stride * kyoshitsu.Height;
-            if (byu != inData.Length) {
-                kyoshitsu.UnlockBits(pic1);
+            int byteCount = pic1.Stride * outBmp.Height;
+            if (byteCount != inData.Length) {
+                outBmp.UnlockBits(pic1);
                 return null;
             }
-            Marshal.Copy(inData, 0, ptr, byu);
-            kyoshitsu.UnlockBits(pic1);
-            return kyoshitsu;
+            Marshal.Copy(inData, 0, ptr, byteCount);
+            outBmp.UnlockBits(pic1);
+            return outBmp;
         }
 
 
@@ -140,14 +140,13 @@ namespace RENLATIA {
         }
 
         public static void setData(int inX,int inY,Byte inR,Byte inG,Byte inB,Byte inA, int width, int height) {
-            int originalWidth = 0;
-            originalWidth = 4 * width;
+            int stride = 4 * width;
             // The row stride is taken as 4 * width with no padding, the same layout the setImage
             // methods expect in InData.
-            inData[4 * inX + originalWidth * inY] = inB;
-            inData[4 * inX + 1 + originalWidth * inY] = inG;
-            inData[4 * inX + 2 + originalWidth * inY] = inR;
-            inData[4 * inX + 3 + originalWidth * inY] = inA;
+            inData[4 * inX + stride * inY] = inB;
+            inData[4 * inX + 1 + stride * inY] = inG;
+            inData[4 * inX + 2 + stride * inY] = inR;
+            inData[4 * inX + 3 + stride * inY] = inA;
         }
         /// <summary>
         /// サブルーチン名称:expandBmp
@@ -180,8 +179,7 @@ namespace RENLATIA {
             //brushを設定
             Pen pen1 = null;
             SolidBrush strBrush = new SolidBrush(inColor);
-            Font drawFont = null;
-            drawFont = new Font(StringClass.langStr, inFontSize, FontStyle.Bold);
+            Font drawFont = new Font(StringClass.langStr, inFontSize, FontStyle.Bold);
             pen1 = new Pen(inColor, inPenSize);
             //描画
             graph2.DrawRectangle(pen1, inRect);
