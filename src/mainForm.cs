@@ -134,7 +134,7 @@ namespace RENLATIA
                 sensorData.SensorName = sensorIP.SensorStr;
                 sensorData.RangeMax = 40;
                 sensorData.RangeMin = 0;
-                sensorData.ColorNo = 1;
+                sensorData.ColorNo = (int)EnumClass.colorNoList.Iron;
                 sensorData.AverageCount = 2;
                 sensorData.SelfResetTimer_interval = 1;
                 sensorListC.setSensorData(sensorData);
