@@ -27,7 +27,7 @@ namespace RENLATIA.Tests
         public void setImageDisposesTheImageItReplaces()
         {
             using (ThermoImageControlV1_00 control = new ThermoImageControlV1_00())
-            using (Bitmap frame = new Bitmap(48, 47))
+            using (Bitmap frame = new Bitmap(ConstClass.XSIZE, ConstClass.YSIZE))
             {
                 control.CreateControl();
                 PictureBox box = (PictureBox)typeof(ThermoImageControlV1_00).GetField("thermoImageBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
