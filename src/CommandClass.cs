@@ -2801,7 +2801,7 @@ namespace RENLATIA
             sendBytes[10] = (byte)((offset & 0xff00) >> 8);
             sendBytes[11] = (byte)(offset & 0xff);
             sendBytes[12] = (byte)0x00;
-            sendBytes[13] = (byte)ampGain;
+            sendBytes[13] = ampGain;
             sendBytes[14] = (byte)((thermistorDA & 0xff00) >> 8);
             sendBytes[15] = (byte)(thermistorDA & 0xff);
             sendBytes[16] = (byte)((ampADA & 0xff00) >> 8);
@@ -3271,8 +3271,8 @@ namespace RENLATIA
             sendBytes[8] = 0x00;
             sendBytes[9] = 0x00;
             portNo.UInt16Data = (UInt16)portAddress;
-            sendBytes[10] = ((byte)portNo.HByte);
-            sendBytes[11] = ((byte)portNo.LByte);
+            sendBytes[10] = portNo.HByte;
+            sendBytes[11] = portNo.LByte;
             sendBytes[12] = 0x80;
             checkCode = sendBytes[0];
             for (int i = 1; i <= 12; i++)
@@ -3614,15 +3614,15 @@ namespace RENLATIA
             sendBytes[8] = 0x00;
             sendBytes[9] = accessSize;
             longValue.UInt32Data = address;
-            sendBytes[10] = (byte)longValue.HHByte;
-            sendBytes[11] = (byte)longValue.HLByte;
-            sendBytes[12] = (byte)longValue.LHByte;
-            sendBytes[13] = (byte)longValue.LLByte;
+            sendBytes[10] = longValue.HHByte;
+            sendBytes[11] = longValue.HLByte;
+            sendBytes[12] = longValue.LHByte;
+            sendBytes[13] = longValue.LLByte;
             longValue.UInt32Data = data;
-            sendBytes[14] = (byte)longValue.HHByte;
-            sendBytes[15] = (byte)longValue.HLByte;
-            sendBytes[16] = (byte)longValue.LHByte;
-            sendBytes[17] = (byte)longValue.LLByte;
+            sendBytes[14] = longValue.HHByte;
+            sendBytes[15] = longValue.HLByte;
+            sendBytes[16] = longValue.LHByte;
+            sendBytes[17] = longValue.LLByte;
             sendBytes[18] = 0x80;
             checkCode = sendBytes[0];
             for (int i = 1; i <= 18; i++)
@@ -3669,10 +3669,10 @@ namespace RENLATIA
             sendBytes[8] = 0x00;
             sendBytes[9] = 0x00;
             longValue.UInt32Data = address;
-            sendBytes[10] = (byte)longValue.HHByte;
-            sendBytes[11] = (byte)longValue.HLByte;
-            sendBytes[12] = (byte)longValue.LHByte;
-            sendBytes[13] = (byte)longValue.LLByte;
+            sendBytes[10] = longValue.HHByte;
+            sendBytes[11] = longValue.HLByte;
+            sendBytes[12] = longValue.LHByte;
+            sendBytes[13] = longValue.LLByte;
             shortValue.UInt16Data = (UInt16)(byteLength);
             sendBytes[14] = shortValue.HByte;
             sendBytes[15] = shortValue.LByte;
