@@ -1474,8 +1474,8 @@ namespace RENLATIA
             if (tableMaxCount <= controlNumber + recieveDataCount)
             {
                 receiveMessage += "SAVED: " + tableSaveFolder + "\r\n";
-                ReceiveEventArgs eventE2 = new ReceiveEventArgs(receiveMessage);
-                OnReceiveCommandEvent(this, eventE2);
+                ReceiveEventArgs eventE = new ReceiveEventArgs(receiveMessage);
+                OnReceiveCommandEvent(this, eventE);
 
                 // テーブル保存処理
                 tableSave(numType);
@@ -3937,7 +3937,7 @@ namespace RENLATIA
         ///		0x17 電文作成
         /// </summary>
         /// <returns></returns>
-        public void setGetDataRequestControlCommand(byte subcode, byte sensorNo, bool inBool)
+        public void setGetDataRequestControlCommand(byte subcode, byte sensorNo, bool inSaveFlag)
         {
             Int32 checkCode = 0;
             sendBytes = new byte[22];      // 例外の可能性あり
@@ -3951,7 +3951,7 @@ namespace RENLATIA
             sendBytes[7] = 0x00;
             sendBytes[8] = 0x00;
             sendBytes[9] = 0x00;
-            if (inBool)
+            if (inSaveFlag)
             {
                 sendBytes[10] = 0x00;
             }
@@ -4138,7 +4138,7 @@ namespace RENLATIA
         /// <param name="code"></param>
         private void defectTableSave(Int32 code)
         {
-            DefectTableClass className;
+            DefectTableClass defectData;
             String saveString = null;
             StreamWriter writer = new StreamWriter(this.tableSaveFolder + "\\"
                                                    + (DateTime.Now.ToLongTimeString().Replace(":", "_")).Replace(".", "_").Replace(" ", "")
@@ -4163,8 +4163,8 @@ namespace RENLATIA
             for (int i = 0; i < this.defectDataList.Count; i++)
             {
                 saveString = "";
-                className = (DefectTableClass)defectDataList[i];
-                saveString = className.DefectX.ToString() + "," + className.DefectY.ToString() + "," + className.ProxyX.ToString() + "," + className.ProxyY.ToString();
+                defectData = (DefectTableClass)defectDataList[i];
+                saveString = defectData.DefectX.ToString() + "," + defectData.DefectY.ToString() + "," + defectData.ProxyX.ToString() + "," + defectData.ProxyY.ToString();
                 writer.WriteLine(saveString);
             }
             writer.Close();
@@ -4485,7 +4485,7 @@ namespace RENLATIA
         {
             Int32 timeOutCount = 0;
             Int32 receiveFlagNo = 0;
-            string messageMessage = StringClass.SENDSETDATAMESSAGE;
+            string statusMessage = StringClass.SENDSETDATAMESSAGE;
             if (this.currentSendCommandNo == 0x82 || this.currentSendCommandNo == 0x62)
             {
                 receiveFlagNo = this.currentSendCommandNo - 2;
@@ -4500,8 +4500,8 @@ namespace RENLATIA
                 if (this.receiveFlag[receiveFlagNo])
                 {
                     this.receiveFlag[receiveFlagNo] = false;
-                    messageMessage = "OK";
-                    ReceiveEventArgs eventE = new ReceiveEventArgs(messageMessage);
+                    statusMessage = "OK";
+                    ReceiveEventArgs eventE = new ReceiveEventArgs(statusMessage);
                     OnAlarmReceiveCommandEvent(this, eventE);
                     break;
                 }
@@ -4509,17 +4509,17 @@ namespace RENLATIA
                 {
                     break;
                 }
-                ReceiveEventArgs eventF = new ReceiveEventArgs(messageMessage);
-                OnAlarmReceiveCommandEvent(this, eventF);
+                ReceiveEventArgs progressE = new ReceiveEventArgs(statusMessage);
+                OnAlarmReceiveCommandEvent(this, progressE);
                 timeOutCount++;
-                messageMessage += ".";
+                statusMessage += ".";
                 System.Threading.Thread.Sleep(700);
             }
             if (timeOutCount >= 10)
             {
-                messageMessage = StringClass.SENDERROR;
-                ReceiveEventArgs eventD = new ReceiveEventArgs(messageMessage);
-                OnAlarmReceiveCommandEvent(this, eventD);
+                statusMessage = StringClass.SENDERROR;
+                ReceiveEventArgs errorE = new ReceiveEventArgs(statusMessage);
+                OnAlarmReceiveCommandEvent(this, errorE);
                 this.partitionCount = 0;
                 this.partitionMax = 0;
                 this.receiveFlag[receiveFlagNo] = false;
@@ -4540,7 +4540,7 @@ namespace RENLATIA
         {
             Int32 timeOutCount = 0;
             Int32 receiveFlagNo = 0;
-            string messageMessage = StringClass.SENDSETDATAMESSAGE;
+            string statusMessage = StringClass.SENDSETDATAMESSAGE;
             if (this.currentSendCommandNo == 0x82 || this.currentSendCommandNo == 0x62)
             {
                 receiveFlagNo = this.currentSendCommandNo - 2;
@@ -4555,8 +4555,8 @@ namespace RENLATIA
                 if (this.receiveFlag[receiveFlagNo])
                 {
                     this.receiveFlag[receiveFlagNo] = false;
-                    messageMessage = "OK";
-                    ReceiveEventArgs eventE = new ReceiveEventArgs(messageMessage);
+                    statusMessage = "OK";
+                    ReceiveEventArgs eventE = new ReceiveEventArgs(statusMessage);
                     OnExyReceiveCommandEvent(this, eventE);
                     break;
                 }
@@ -4564,17 +4564,17 @@ namespace RENLATIA
                 {
                     break;
                 }
-                ReceiveEventArgs eventF = new ReceiveEventArgs(messageMessage);
-                OnExyReceiveCommandEvent(this, eventF);
+                ReceiveEventArgs progressE = new ReceiveEventArgs(statusMessage);
+                OnExyReceiveCommandEvent(this, progressE);
                 System.Threading.Thread.Sleep(500);
                 timeOutCount++;
-                messageMessage += ".";
+                statusMessage += ".";
             }
             if (timeOutCount >= 10)
             {
-                messageMessage = StringClass.SENDERROR;
-                ReceiveEventArgs eventD = new ReceiveEventArgs(messageMessage);
-                OnExyReceiveCommandEvent(this, eventD);
+                statusMessage = StringClass.SENDERROR;
+                ReceiveEventArgs errorE = new ReceiveEventArgs(statusMessage);
+                OnExyReceiveCommandEvent(this, errorE);
                 this.partitionCount = 0;
                 this.partitionMax = 0;
                 this.receiveFlag[receiveFlagNo] = false;
@@ -4600,7 +4600,7 @@ namespace RENLATIA
         {
             Int32 timeOutCount = 0;
             Int32 receiveFlagNo = 0;
-            string messageMessage = StringClass.SENDSETDATAMESSAGE;
+            string statusMessage = StringClass.SENDSETDATAMESSAGE;
             if (this.currentSendCommandNo == 0x82 || this.currentSendCommandNo == 0x62)
             {
                 receiveFlagNo = this.currentSendCommandNo - 2;
@@ -4615,8 +4615,8 @@ namespace RENLATIA
                 if (this.receiveFlag[receiveFlagNo])
                 {
                     this.receiveFlag[receiveFlagNo] = false;
-                    messageMessage = "OK," + offsetValue.ToString();
-                    ReceiveEventArgs eventE = new ReceiveEventArgs(messageMessage);
+                    statusMessage = "OK," + offsetValue.ToString();
+                    ReceiveEventArgs eventE = new ReceiveEventArgs(statusMessage);
                     OnOffsetReceiveCommandEvent(this, eventE);
                     break;
                 }
@@ -4624,17 +4624,17 @@ namespace RENLATIA
                 {
                     break;
                 }
-                ReceiveEventArgs eventF = new ReceiveEventArgs(messageMessage);
-                OnOffsetReceiveCommandEvent(this, eventF);
+                ReceiveEventArgs progressE = new ReceiveEventArgs(statusMessage);
+                OnOffsetReceiveCommandEvent(this, progressE);
                 System.Threading.Thread.Sleep(500);
                 timeOutCount++;
-                messageMessage += ".";
+                statusMessage += ".";
             }
             if (timeOutCount >= 10)
             {
-                messageMessage = StringClass.SENDERROR;
-                ReceiveEventArgs eventD = new ReceiveEventArgs(messageMessage);
-                OnOffsetReceiveCommandEvent(this, eventD);
+                statusMessage = StringClass.SENDERROR;
+                ReceiveEventArgs errorE = new ReceiveEventArgs(statusMessage);
+                OnOffsetReceiveCommandEvent(this, errorE);
                 this.partitionCount = 0;
                 this.partitionMax = 0;
                 this.receiveFlag[receiveFlagNo] = false;
@@ -4948,7 +4948,7 @@ namespace RENLATIA
         {
             Int32 timeOutCount = 0;
             Int32 receiveFlagNo = 0;
-            string messageMessage = StringClass.SENDSETDATAMESSAGE;
+            string statusMessage = StringClass.SENDSETDATAMESSAGE;
             if (this.currentSendCommandNo == 0x82 || this.currentSendCommandNo == 0x62)
             {
                 receiveFlagNo = this.currentSendCommandNo - 2;
@@ -4963,8 +4963,8 @@ namespace RENLATIA
                 if (this.receiveFlag[receiveFlagNo])
                 {
                     this.receiveFlag[receiveFlagNo] = false;
-                    messageMessage = "OK";
-                    ReceiveEventArgs eventE = new ReceiveEventArgs(messageMessage);
+                    statusMessage = "OK";
+                    ReceiveEventArgs eventE = new ReceiveEventArgs(statusMessage);
                     OnSelfResetParameterReceiveCommandEvent(this, eventE);
                     ReReceiveflg = true;
                     break;
@@ -4973,17 +4973,17 @@ namespace RENLATIA
                 {
                     break;
                 }
-                ReceiveEventArgs eventF = new ReceiveEventArgs(messageMessage);
-                OnSelfResetParameterReceiveCommandEvent(this, eventF);
+                ReceiveEventArgs progressE = new ReceiveEventArgs(statusMessage);
+                OnSelfResetParameterReceiveCommandEvent(this, progressE);
                 System.Threading.Thread.Sleep(500);
                 timeOutCount++;
-                messageMessage += ".";
+                statusMessage += ".";
             }
             if (timeOutCount >= 10)
             {
-                messageMessage = StringClass.SENDERROR;
-                ReceiveEventArgs eventD = new ReceiveEventArgs(messageMessage);
-                OnSelfResetParameterReceiveCommandEvent(this, eventD);               
+                statusMessage = StringClass.SENDERROR;
+                ReceiveEventArgs errorE = new ReceiveEventArgs(statusMessage);
+                OnSelfResetParameterReceiveCommandEvent(this, errorE);               
 
                 this.partitionCount = 0;
                 this.partitionMax = 0;
