@@ -513,12 +513,10 @@ namespace RENLATIA
                         if (((GraphDataClass)alarmList[alarmCount]).AlarmFlag)
                         {
                             bool outerBool = true;
-                            // outerAlarmCountBool is immediately re-pointed at the list item's own
-                            // AlarmCountBool array, and the freshly allocated array is discarded.
-                            // Every write below therefore lands in the GraphDataClass history
-                            // itself and persists between frames.
-                            bool[] outerAlarmCountBool = new bool[((GraphDataClass)alarmList[alarmCount]).AlarmCountBool.Length];
-                            outerAlarmCountBool = ((GraphDataClass)alarmList[alarmCount]).AlarmCountBool;
+                            // outerAlarmCountBool is the list item's own AlarmCountBool array, so
+                            // every write below lands in the GraphDataClass history itself and
+                            // persists between frames.
+                            bool[] outerAlarmCountBool = ((GraphDataClass)alarmList[alarmCount]).AlarmCountBool;
                             // AlarmCountBool is a ring of per-frame results indexed by AlarmCount.
                             // HighLowFlag true counts a frame as over when calcData >= AlarmValue;
                             // false counts it when calcData <= AlarmValue.
@@ -869,8 +867,7 @@ namespace RENLATIA
                         if (((GraphDataClass)alarmList[alarmCount]).AlarmFlag)
                         {
                             bool outerBool = true;
-                            bool[] outerAlarmCountBool = new bool[((GraphDataClass)alarmList[alarmCount]).AlarmCountBool.Length];
-                            outerAlarmCountBool = ((GraphDataClass)alarmList[alarmCount]).AlarmCountBool;
+                            bool[] outerAlarmCountBool = ((GraphDataClass)alarmList[alarmCount]).AlarmCountBool;
                             if (((GraphDataClass)alarmList[alarmCount]).HighLowFlag)
                             {
                                 if (((GraphDataClass)alarmList[alarmCount]).AlarmValue <= calcData)
@@ -1232,8 +1229,7 @@ namespace RENLATIA
                         if (((GraphDataClass)alarmList[alarmCount]).AlarmFlag)
                         {
                             bool outerBool = true;
-                            bool[] outerAlarmCountBool = new bool[((GraphDataClass)alarmList[alarmCount]).AlarmCountBool.Length];
-                            outerAlarmCountBool = ((GraphDataClass)alarmList[alarmCount]).AlarmCountBool;
+                            bool[] outerAlarmCountBool = ((GraphDataClass)alarmList[alarmCount]).AlarmCountBool;
                             if (((GraphDataClass)alarmList[alarmCount]).HighLowFlag)
                             {
                                 if (((GraphDataClass)alarmList[alarmCount]).AlarmValue <= calcData)
@@ -1542,7 +1538,7 @@ namespace RENLATIA
                     {
                         // Raw values are tenths of a degree, for example 253 gives 25.3, then
                         // converted to the current unit.
-                        innerTemp = (int)inData[i] / 10.0;
+                        innerTemp = inData[i] / 10.0;
                         // rotNo 1 mirrors rows, 2 mirrors columns, 3 mirrors both. Only history
                         // slot 0 is written; older slots come from the shift at the end of each
                         // frame.
@@ -1568,8 +1564,8 @@ namespace RENLATIA
                     // innerTemp now holds the first element (left stability) and stabilityLeft
                     // holds the last element (right stability). A column mirror swaps which one
                     // goes to L and R.
-                    innerTemp = (int)inData[0] / 10.0;
-                    stabilityLeft = (int)inData[inData.Length - 1] / 10.0;
+                    innerTemp = inData[0] / 10.0;
+                    stabilityLeft = inData[inData.Length - 1] / 10.0;
                     switch (rotNo)
                     {
                         case 0:
@@ -1666,11 +1662,11 @@ namespace RENLATIA
             //C:センサコネクタ内部温度
             if (!inAdFlag)
             {
-                innerTemp = (double)inThermistorA / 10.0;
+                innerTemp = inThermistorA / 10.0;
                 thermistorA = CalculateTemp(innerTemp);
-                innerTemp = (double)inThermistorB / 10.0;
+                innerTemp = inThermistorB / 10.0;
                 thermistorB = CalculateTemp(innerTemp);
-                innerTemp = (double)inThermistorC / 10.0;
+                innerTemp = inThermistorC / 10.0;
                 thermistorC = CalculateTemp(innerTemp);
                 // The selectable range is -20..300 °C. In Fahrenheit that is -4..572, and in
                 // Kelvin it is rounded to 253..574.
@@ -1704,9 +1700,9 @@ namespace RENLATIA
             }
             else
             {
-                thermistorA = (double)inThermistorA;
-                thermistorB = (double)inThermistorB;
-                thermistorC = (double)inThermistorC;
+                thermistorA = inThermistorA;
+                thermistorB = inThermistorB;
+                thermistorC = inThermistorC;
                 // In AD mode the range boxes accept the raw 0..65535 scale. tempMaximum and
                 // tempMinimum keep their previous values, so auto range still clamps to them.
                 sensorControl.setMaxRangeStatus(65535, 0);
