@@ -1472,7 +1472,6 @@ namespace RENLATIA
         public void setSensorTempData(int inLineNo, int[] inData, bool inAdFlag)
         {
             double innerTemp = 0;
-            double stabilityLeft = 0;
             double stabilityRight = 0;
             //ブラックデータを格納する
             if (inLineNo == 0)
@@ -1561,32 +1560,32 @@ namespace RENLATIA
                                 break;
                         }
                     }
-                    // innerTemp now holds the first element (left stability) and stabilityLeft
+                    // innerTemp now holds the first element (left stability) and stabilityRight
                     // holds the last element (right stability). A column mirror swaps which one
                     // goes to L and R.
                     innerTemp = inData[0] / 10.0;
-                    stabilityLeft = inData[inData.Length - 1] / 10.0;
+                    stabilityRight = inData[inData.Length - 1] / 10.0;
                     switch (rotNo)
                     {
                         case 0:
                             stability_L[inLineNo - 1] = CalculateTemp(innerTemp);
-                            stability_R[inLineNo - 1] = CalculateTemp(stabilityLeft);
+                            stability_R[inLineNo - 1] = CalculateTemp(stabilityRight);
                             break;
                         case 1:
                             stability_L[stability_L.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(innerTemp);
-                            stability_R[stability_R.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(stabilityLeft);
+                            stability_R[stability_R.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(stabilityRight);
                             break;
                         case 2:
-                            stability_L[inLineNo - 1] = CalculateTemp(stabilityLeft);
+                            stability_L[inLineNo - 1] = CalculateTemp(stabilityRight);
                             stability_R[inLineNo - 1] = CalculateTemp(innerTemp);
                             break;
                         case 3:
-                            stability_L[stability_L.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(stabilityLeft);
+                            stability_L[stability_L.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(stabilityRight);
                             stability_R[stability_R.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(innerTemp);
                             break;
                         default:
                             stability_L[inLineNo - 1] = CalculateTemp(innerTemp);
-                            stability_R[inLineNo - 1] = CalculateTemp(stabilityLeft);
+                            stability_R[inLineNo - 1] = CalculateTemp(stabilityRight);
                             break;
                     }
                 }
@@ -1616,28 +1615,28 @@ namespace RENLATIA
                         }
                     }
                     innerTemp = inData[0];
-                    stabilityLeft = inData[inData.Length - 1];
+                    stabilityRight = inData[inData.Length - 1];
                     switch (rotNo)
                     {
                         case 0:
                             stability_L[inLineNo - 1] = CalculateTemp(innerTemp);
-                            stability_R[inLineNo - 1] = CalculateTemp(stabilityLeft);
+                            stability_R[inLineNo - 1] = CalculateTemp(stabilityRight);
                             break;
                         case 1:
                             stability_L[stability_L.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(innerTemp);
-                            stability_R[stability_R.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(stabilityLeft);
+                            stability_R[stability_R.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(stabilityRight);
                             break;
                         case 2:
-                            stability_L[inLineNo - 1] = CalculateTemp(stabilityLeft);
+                            stability_L[inLineNo - 1] = CalculateTemp(stabilityRight);
                             stability_R[inLineNo - 1] = CalculateTemp(innerTemp);
                             break;
                         case 3:
-                            stability_L[stability_L.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(stabilityLeft);
+                            stability_L[stability_L.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(stabilityRight);
                             stability_R[stability_R.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(innerTemp);
                             break;
                         default:
                             stability_L[inLineNo - 1] = CalculateTemp(innerTemp);
-                            stability_R[inLineNo - 1] = CalculateTemp(stabilityLeft);
+                            stability_R[inLineNo - 1] = CalculateTemp(stabilityRight);
                             break;
                     }
                 }
@@ -2212,9 +2211,9 @@ namespace RENLATIA
         //画素補正ファイルを読み込んだ際の処理を行うメソッド
         public void setPixelEq()
         {
-            double lastTemp = 0;
+            double sumTemp = 0;
             double aveTemp = 0;
-            double sepData = 0;
+            double pixelCount = 0;
             // Averages the 10x10 block at the sensor centre, then stores per-pixel offsets that
             // bring every pixel to that mean. For 32 rows the block covers rows 11..20. The array
             // must be at least 10 pixels in each direction.
@@ -2224,11 +2223,11 @@ namespace RENLATIA
                 {
                     // Reads the last processed frame, which already includes any offsets if
                     // pixelEqFlag was on.
-                    lastTemp += workSensorTemp[j, i];
-                    sepData++;
+                    sumTemp += workSensorTemp[j, i];
+                    pixelCount++;
                 }
             }
-            aveTemp = lastTemp / sepData;
+            aveTemp = sumTemp / pixelCount;
             for (int i = 0; i < pixelEqData.GetLength(1); i++)
             {
                 for (int j = 0; j < pixelEqData.GetLength(0); j++)
