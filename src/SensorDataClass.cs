@@ -175,8 +175,8 @@ namespace RENLATIA
         private double tempMinimum = -65535;
 
         //それぞれのアラームの出力状態の情報を格納しておくオブジェクト
-        private bool[] t0GraphFlag = new bool[8];
-        private bool[] t1GraphFlag = new bool[8];
+        private bool[] t0GraphFlag = new bool[GraphControlClass.GRAPHMAX];
+        private bool[] t1GraphFlag = new bool[GraphControlClass.GRAPHMAX];
 
         private bool t0Flag;
         private bool t1Flag;
@@ -308,7 +308,7 @@ namespace RENLATIA
                         sensorControl.setImage(finalImage);
                         if (fourSensorC != null)
                         {
-                            fourSensorC.setControls(sensorNo, 5, finalImage);
+                            fourSensorC.setControls(sensorNo, (int)EnumClass.controlFlag.thermoImageBox, finalImage);
                         }
                         gl.Dispose();
                         f.Dispose();
@@ -411,7 +411,7 @@ namespace RENLATIA
                     {
                         if (fourTabFlag)
                         {
-                            fourSensorC.setControls(sensorNo, 0, StringClass.CAMERABUTTON_STOP);
+                            fourSensorC.setControls(sensorNo, (int)EnumClass.controlFlag.controlButton, StringClass.CAMERABUTTON_STOP);
                         }
                         RunButtonFlag = true;
                         if (!checkTimer.Enabled)
@@ -483,22 +483,22 @@ namespace RENLATIA
                     int endY = ((GraphDataClass)alarmList[alarmCount]).GraphRect.Bottom;
                     switch (((GraphDataClass)alarmList[alarmCount]).SelectFunction)
                     {
-                        case 0:
+                        case (int)EnumClass.graphFunction.SPOT:
                             calcData = graphControlC.graphSpot(inSensor, startX, startY);
                             break;
-                        case 1:
+                        case (int)EnumClass.graphFunction.AVERAGE:
                             calcData = graphControlC.graphAve(inSensor, startX, startY, endX, endY);
                             break;
-                        case 2:
+                        case (int)EnumClass.graphFunction.MAX:
                             calcData = graphControlC.graphMax(inSensor, startX, startY, endX, endY);
                             break;
-                        case 3:
+                        case (int)EnumClass.graphFunction.MIN:
                             calcData = graphControlC.graphMin(inSensor, startX, startY, endX, endY);
                             break;
-                        case 4:
+                        case (int)EnumClass.graphFunction.AREADELTA:
                             calcData = graphControlC.graphAreaDelta(inSensor, startX, startY, endX, endY, ((GraphDataClass)alarmList[alarmCount]).SubSelectFunction, ((GraphDataClass)alarmList[alarmCount]).AreaDeltaData);
                             break;
-                        case 5:
+                        case (int)EnumClass.graphFunction.TIMEDELTA:
                             calcData = 0;
                             break;
                         default:
@@ -507,7 +507,7 @@ namespace RENLATIA
                     }
                     // SelectFunction 5 gives calcData 0 and skips alarm evaluation entirely. The
                     // rectangle is still drawn below with whatever AlarmRunFlag it already had.
-                    if (((GraphDataClass)alarmList[alarmCount]).SelectFunction != 5)
+                    if (((GraphDataClass)alarmList[alarmCount]).SelectFunction != (int)EnumClass.graphFunction.TIMEDELTA)
                     {
                         //アラーム制御
                         if (((GraphDataClass)alarmList[alarmCount]).AlarmFlag)
@@ -705,7 +705,7 @@ namespace RENLATIA
             outerBitmap = CursorClass.crossDrow((Bitmap)outerBitmap.Clone(), currentX * 8, currentY * 8);
             if (fourTabFlag)
             {
-                fourSensorC.setControls(sensorNo, 5, outerBitmap);
+                fourSensorC.setControls(sensorNo, (int)EnumClass.controlFlag.thermoImageBox, outerBitmap);
             }
             else
             {
@@ -769,7 +769,7 @@ namespace RENLATIA
                     {
                         if (fourTabFlag)
                         {
-                            fourSensorC.setControls(sensorNo, 0, StringClass.CAMERABUTTON_STOP);
+                            fourSensorC.setControls(sensorNo, (int)EnumClass.controlFlag.controlButton, StringClass.CAMERABUTTON_STOP);
                         }
                         RunButtonFlag = true;
                         if (!checkTimer.Enabled)
@@ -834,26 +834,26 @@ namespace RENLATIA
                     int alarmY = 0;
                     switch (((GraphDataClass)alarmList[alarmCount]).SelectFunction)
                     {
-                        case 0:
+                        case (int)EnumClass.graphFunction.SPOT:
                             calcData = graphControlC.graphSpot(inSensor, startX, startY);
                             break;
-                        case 1:
+                        case (int)EnumClass.graphFunction.AVERAGE:
                             calcData = graphControlC.graphAve(inSensor, startX, startY, endX, endY);
                             break;
-                        case 2:
+                        case (int)EnumClass.graphFunction.MAX:
                             calcData = graphControlC.graphMax(inSensor, startX, startY, endX, endY, out alarmX, out alarmY);
                             ((GraphDataClass)alarmList[alarmCount]).GraphAlarmX = alarmX;
                             ((GraphDataClass)alarmList[alarmCount]).GraphAlarmY = alarmY;
                             break;
-                        case 3:
+                        case (int)EnumClass.graphFunction.MIN:
                             calcData = graphControlC.graphMin(inSensor, startX, startY, endX, endY, out alarmX, out alarmY);
                             ((GraphDataClass)alarmList[alarmCount]).GraphAlarmX = alarmX;
                             ((GraphDataClass)alarmList[alarmCount]).GraphAlarmY = alarmY;
                             break;
-                        case 4:
+                        case (int)EnumClass.graphFunction.AREADELTA:
                             calcData = graphControlC.graphAreaDelta(inSensor, startX, startY, endX, endY, ((GraphDataClass)alarmList[alarmCount]).SubSelectFunction, ((GraphDataClass)alarmList[alarmCount]).AreaDeltaData);
                             break;
-                        case 5:
+                        case (int)EnumClass.graphFunction.TIMEDELTA:
                             calcData = 0;
                             break;
                         default:
@@ -861,7 +861,7 @@ namespace RENLATIA
                             break;
                     }
                     ((GraphDataClass)alarmList[alarmCount]).CalcData = calcData;
-                    if (((GraphDataClass)alarmList[alarmCount]).SelectFunction != 5)
+                    if (((GraphDataClass)alarmList[alarmCount]).SelectFunction != (int)EnumClass.graphFunction.TIMEDELTA)
                     {
                         //アラーム制御
                         if (((GraphDataClass)alarmList[alarmCount]).AlarmFlag)
@@ -1001,7 +1001,7 @@ namespace RENLATIA
                             }
                             ((GraphDataClass)alarmList[alarmCount]).AlarmRunColorFlag = true;
                         }
-                        if (((GraphDataClass)alarmList[alarmCount]).SelectFunction == 2)
+                        if (((GraphDataClass)alarmList[alarmCount]).SelectFunction == (int)EnumClass.graphFunction.MAX)
                         {
                             outerBitmap = CursorClass.setTriangleCursor(calcData.ToString("0.0"),
                                                               ((GraphDataClass)alarmList[alarmCount]).GraphAlarmX * 8, ((GraphDataClass)alarmList[alarmCount]).GraphAlarmY * 8, outerBitmap, size,
@@ -1011,7 +1011,7 @@ namespace RENLATIA
                             outerBitmap = BitmapDrowClass.addStringBmp(outerBitmap, Color.White, 60, 0, " : ", 20);
                             outerBitmap = BitmapDrowClass.addStringBmp(outerBitmap, Color.White, 100, 0, calcData.ToString("0.0")+StringClass.RANGEUNIT, 20);
                         }
-                        else if (((GraphDataClass)alarmList[alarmCount]).SelectFunction == 3)
+                        else if (((GraphDataClass)alarmList[alarmCount]).SelectFunction == (int)EnumClass.graphFunction.MIN)
                         {
                             outerBitmap = CursorClass.setTriangleCursor(calcData.ToString("0.0"),
                                                               ((GraphDataClass)alarmList[alarmCount]).GraphAlarmX * 8, ((GraphDataClass)alarmList[alarmCount]).GraphAlarmY * 8, outerBitmap, size,
@@ -1041,7 +1041,7 @@ namespace RENLATIA
                         }
 
 
-                        if (((GraphDataClass)alarmList[alarmCount]).SelectFunction == 2)
+                        if (((GraphDataClass)alarmList[alarmCount]).SelectFunction == (int)EnumClass.graphFunction.MAX)
                         {
                             outerBitmap = CursorClass.setTriangleCursor(calcData.ToString("0.0"),
                                                               ((GraphDataClass)alarmList[alarmCount]).GraphAlarmX * 8, ((GraphDataClass)alarmList[alarmCount]).GraphAlarmY * 8, outerBitmap, size,
@@ -1051,7 +1051,7 @@ namespace RENLATIA
                             outerBitmap = BitmapDrowClass.addStringBmp(outerBitmap, Color.White, 60, 0, " : ", 20);
                             outerBitmap = BitmapDrowClass.addStringBmp(outerBitmap, Color.White, 100, 0, calcData.ToString("0.0") + StringClass.RANGEUNIT, 20);
                         }
-                        else if (((GraphDataClass)alarmList[alarmCount]).SelectFunction == 3)
+                        else if (((GraphDataClass)alarmList[alarmCount]).SelectFunction == (int)EnumClass.graphFunction.MIN)
                         {
                             outerBitmap = CursorClass.setTriangleCursor(calcData.ToString("0.0"),
                                                               ((GraphDataClass)alarmList[alarmCount]).GraphAlarmX * 8, ((GraphDataClass)alarmList[alarmCount]).GraphAlarmY * 8, outerBitmap, size,
@@ -1095,7 +1095,7 @@ namespace RENLATIA
             outerBitmap = CursorClass.crossDrow((Bitmap)outerBitmap.Clone(), currentX * 8, currentY * 8);
             if (fourTabFlag)
             {
-                fourSensorC.setControls(sensorNo, 5, outerBitmap);
+                fourSensorC.setControls(sensorNo, (int)EnumClass.controlFlag.thermoImageBox, outerBitmap);
             }
             else
             {
@@ -1151,7 +1151,7 @@ namespace RENLATIA
                     {
                         if (fourTabFlag)
                         {
-                            fourSensorC.setControls(sensorNo, 0, StringClass.CAMERABUTTON_STOP);
+                            fourSensorC.setControls(sensorNo, (int)EnumClass.controlFlag.controlButton, StringClass.CAMERABUTTON_STOP);
                         }
                         RunButtonFlag = true;
                         if (!checkTimer.Enabled)
@@ -1201,29 +1201,29 @@ namespace RENLATIA
                     int endY = ((GraphDataClass)alarmList[alarmCount]).GraphRect.Bottom;
                     switch (((GraphDataClass)alarmList[alarmCount]).SelectFunction)
                     {
-                        case 0:
+                        case (int)EnumClass.graphFunction.SPOT:
                             calcData = graphControlC.graphSpot(inSensor, startX, startY);
                             break;
-                        case 1:
+                        case (int)EnumClass.graphFunction.AVERAGE:
                             calcData = graphControlC.graphAve(inSensor, startX, startY, endX, endY);
                             break;
-                        case 2:
+                        case (int)EnumClass.graphFunction.MAX:
                             calcData = graphControlC.graphMax(inSensor, startX, startY, endX, endY);
                             break;
-                        case 3:
+                        case (int)EnumClass.graphFunction.MIN:
                             calcData = graphControlC.graphMin(inSensor, startX, startY, endX, endY);
                             break;
-                        case 4:
+                        case (int)EnumClass.graphFunction.AREADELTA:
                             calcData = graphControlC.graphAreaDelta(inSensor, startX, startY, endX, endY, ((GraphDataClass)alarmList[alarmCount]).SubSelectFunction, ((GraphDataClass)alarmList[alarmCount]).AreaDeltaData);
                             break;
-                        case 5:
+                        case (int)EnumClass.graphFunction.TIMEDELTA:
                             calcData = 0;
                             break;
                         default:
                             calcData = 0;
                             break;
                     }
-                    if (((GraphDataClass)alarmList[alarmCount]).SelectFunction != 5)
+                    if (((GraphDataClass)alarmList[alarmCount]).SelectFunction != (int)EnumClass.graphFunction.TIMEDELTA)
                     {
                         //アラーム制御
                         if (((GraphDataClass)alarmList[alarmCount]).AlarmFlag)
@@ -1428,7 +1428,7 @@ namespace RENLATIA
             outerBitmap = CursorClass.crossDrow((Bitmap)outerBitmap.Clone(), currentX * 8, currentY * 8);
             if (fourTabFlag)
             {
-                fourSensorC.setControls(sensorNo, 5, outerBitmap);
+                fourSensorC.setControls(sensorNo, (int)EnumClass.controlFlag.thermoImageBox, outerBitmap);
             }
             else
             {
@@ -1485,16 +1485,16 @@ namespace RENLATIA
                     // mirror applies and rotNo 1 behaves like 0.
                     switch (rotNo)
                     {
-                        case 0:
+                        case (int)EnumClass.rotEnum.Normal:
                             blackData[i - 1] = inData[i];
                             break;
-                        case 1:
+                        case (int)EnumClass.rotEnum.upsideDown:
                             blackData[i - 1] = inData[i];
                             break;
-                        case 2:
+                        case (int)EnumClass.rotEnum.mirror:
                             blackData[blackData.GetLength(0) - 1 - (i - 1)] = inData[i];
                             break;
-                        case 3:
+                        case (int)EnumClass.rotEnum.upsideDownMirror:
                             blackData[blackData.GetLength(0) - 1 - (i - 1)] = inData[i];
                             break;
                         default:
@@ -1504,19 +1504,19 @@ namespace RENLATIA
                 }
                 switch (rotNo)
                 {
-                    case 0:
+                    case (int)EnumClass.rotEnum.Normal:
                         stabilityBlack_L = inData[0];
                         stabilityBlack_R = inData[inData.Length - 1];
                         break;
-                    case 1:
+                    case (int)EnumClass.rotEnum.upsideDown:
                         stabilityBlack_L = inData[0];
                         stabilityBlack_R = inData[inData.Length - 1];
                         break;
-                    case 2:
+                    case (int)EnumClass.rotEnum.mirror:
                         stabilityBlack_L = inData[inData.Length - 1];
                         stabilityBlack_R = inData[0];
                         break;
-                    case 3:
+                    case (int)EnumClass.rotEnum.upsideDownMirror:
                         stabilityBlack_L = inData[inData.Length - 1];
                         stabilityBlack_R = inData[0];
                         break;
@@ -1543,16 +1543,16 @@ namespace RENLATIA
                         // frame.
                         switch (rotNo)
                         {
-                            case 0:
+                            case (int)EnumClass.rotEnum.Normal:
                                 sensorTempData[i - 1, inLineNo - 1, 0] = CalculateTemp(innerTemp);
                                 break;
-                            case 1:
+                            case (int)EnumClass.rotEnum.upsideDown:
                                 sensorTempData[i - 1, sensorTempData.GetLength(1) - 1 - (inLineNo - 1), 0] = CalculateTemp(innerTemp);
                                 break;
-                            case 2:
+                            case (int)EnumClass.rotEnum.mirror:
                                 sensorTempData[sensorTempData.GetLength(0) - 1 - (i - 1), inLineNo - 1, 0] = CalculateTemp(innerTemp);
                                 break;
-                            case 3:
+                            case (int)EnumClass.rotEnum.upsideDownMirror:
                                 sensorTempData[sensorTempData.GetLength(0) - 1 - (i - 1), sensorTempData.GetLength(1) - 1 - (inLineNo - 1), 0] = CalculateTemp(innerTemp);
                                 break;
                             default:
@@ -1567,19 +1567,19 @@ namespace RENLATIA
                     stabilityRight = inData[inData.Length - 1] / 10.0;
                     switch (rotNo)
                     {
-                        case 0:
+                        case (int)EnumClass.rotEnum.Normal:
                             stability_L[inLineNo - 1] = CalculateTemp(innerTemp);
                             stability_R[inLineNo - 1] = CalculateTemp(stabilityRight);
                             break;
-                        case 1:
+                        case (int)EnumClass.rotEnum.upsideDown:
                             stability_L[stability_L.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(innerTemp);
                             stability_R[stability_R.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(stabilityRight);
                             break;
-                        case 2:
+                        case (int)EnumClass.rotEnum.mirror:
                             stability_L[inLineNo - 1] = CalculateTemp(stabilityRight);
                             stability_R[inLineNo - 1] = CalculateTemp(innerTemp);
                             break;
-                        case 3:
+                        case (int)EnumClass.rotEnum.upsideDownMirror:
                             stability_L[stability_L.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(stabilityRight);
                             stability_R[stability_R.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(innerTemp);
                             break;
@@ -1597,16 +1597,16 @@ namespace RENLATIA
                         innerTemp = inData[i];
                         switch (rotNo)
                         {
-                            case 0:
+                            case (int)EnumClass.rotEnum.Normal:
                                 sensorTempData[i - 1, inLineNo - 1, 0] = innerTemp;
                                 break;
-                            case 1:
+                            case (int)EnumClass.rotEnum.upsideDown:
                                 sensorTempData[i - 1, sensorTempData.GetLength(1) - 1 - (inLineNo - 1), 0] = innerTemp;
                                 break;
-                            case 2:
+                            case (int)EnumClass.rotEnum.mirror:
                                 sensorTempData[sensorTempData.GetLength(0) - 1 - (i - 1), inLineNo - 1, 0] = innerTemp;
                                 break;
-                            case 3:
+                            case (int)EnumClass.rotEnum.upsideDownMirror:
                                 sensorTempData[sensorTempData.GetLength(0) - 1 - (i - 1), sensorTempData.GetLength(1) - 1 - (inLineNo - 1), 0] = innerTemp;
                                 break;
                             default:
@@ -1618,19 +1618,19 @@ namespace RENLATIA
                     stabilityRight = inData[inData.Length - 1];
                     switch (rotNo)
                     {
-                        case 0:
+                        case (int)EnumClass.rotEnum.Normal:
                             stability_L[inLineNo - 1] = CalculateTemp(innerTemp);
                             stability_R[inLineNo - 1] = CalculateTemp(stabilityRight);
                             break;
-                        case 1:
+                        case (int)EnumClass.rotEnum.upsideDown:
                             stability_L[stability_L.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(innerTemp);
                             stability_R[stability_R.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(stabilityRight);
                             break;
-                        case 2:
+                        case (int)EnumClass.rotEnum.mirror:
                             stability_L[inLineNo - 1] = CalculateTemp(stabilityRight);
                             stability_R[inLineNo - 1] = CalculateTemp(innerTemp);
                             break;
-                        case 3:
+                        case (int)EnumClass.rotEnum.upsideDownMirror:
                             stability_L[stability_L.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(stabilityRight);
                             stability_R[stability_R.GetLength(0) - 1 - (inLineNo - 1)] = CalculateTemp(innerTemp);
                             break;
@@ -1671,19 +1671,19 @@ namespace RENLATIA
                 // Kelvin it is rounded to 253..574.
                 switch (currentTempScaleType)
                 {
-                    case 0:
+                    case (int)EnumClass.TempScaleType.Celsius:
                         tempMaximum = 300;
                         tempMinimum = -20;
                         sensorControl.setMaxRangeStatus(300, -20);
                         sensorControl.setMinRangeStatus(300, -20);
                         break;
-                    case 1:
+                    case (int)EnumClass.TempScaleType.Fahrenheit:
                         tempMaximum = 572;
                         tempMinimum = -4;
                         sensorControl.setMaxRangeStatus(572, -4);
                         sensorControl.setMinRangeStatus(572, -4);
                         break;
-                    case 2:
+                    case (int)EnumClass.TempScaleType.Kelvin:
                         tempMaximum = 574;
                         tempMinimum = 253;
                         sensorControl.setMaxRangeStatus(574, 253);
@@ -1813,7 +1813,7 @@ namespace RENLATIA
             }
             // t0Flag and t1Flag are the previous and current "any alarm status" values used for
             // the rising-edge save below.
-            if (alarmStatus != 0)
+            if (alarmStatus != (int)EnumClass.alarmStatusEnum.N)
             {
                 t0Flag = t1Flag;
                 t1Flag = true;
@@ -1830,13 +1830,13 @@ namespace RENLATIA
             // any unlisted status shows icon 0.
             switch (alarmStatus)
             {
-                case 0:
+                case (int)EnumClass.alarmStatusEnum.N:
                     mi = delegate()
                     {
                         SensorTabPage.ImageIndex = 0;
                     };
                     break;
-                case 1:
+                case (int)EnumClass.alarmStatusEnum.A1:
                     mi = delegate()
                     {
                         if (SensorTabPage.ImageIndex == 1)
@@ -1850,7 +1850,7 @@ namespace RENLATIA
                     };
 
                     break;
-                case 2:
+                case (int)EnumClass.alarmStatusEnum.A2:
                     mi = delegate()
                     {
                         if (SensorTabPage.ImageIndex == 2)
@@ -1863,7 +1863,7 @@ namespace RENLATIA
                         }
                     };
                     break;
-                case 3:
+                case (int)EnumClass.alarmStatusEnum.A12:
                     mi = delegate()
                     {
                         if (SensorTabPage.ImageIndex == 3)
@@ -1876,7 +1876,7 @@ namespace RENLATIA
                         }
                     };
                     break;
-                case 4:
+                case (int)EnumClass.alarmStatusEnum.E1:
                     mi = delegate()
                     {
                         if (SensorTabPage.ImageIndex == 4)
@@ -1889,7 +1889,7 @@ namespace RENLATIA
                         }
                     };
                     break;
-                case 6:
+                case (int)EnumClass.alarmStatusEnum.E1A2:
                     mi = delegate()
                     {
                         if (SensorTabPage.ImageIndex == 4)
@@ -1902,7 +1902,7 @@ namespace RENLATIA
                         }
                     };
                     break;
-                case 8:
+                case (int)EnumClass.alarmStatusEnum.E2:
                     mi = delegate()
                     {
                         if (SensorTabPage.ImageIndex == 4)
@@ -1915,7 +1915,7 @@ namespace RENLATIA
                         }
                     };
                     break;
-                case 9:
+                case (int)EnumClass.alarmStatusEnum.A1E2:
                     mi = delegate()
                     {
                         if (SensorTabPage.ImageIndex == 4)
@@ -1928,7 +1928,7 @@ namespace RENLATIA
                         }
                     };
                     break;
-                case 12:
+                case (int)EnumClass.alarmStatusEnum.E12:
                     mi = delegate()
                     {
                         if (SensorTabPage.ImageIndex == 4)
@@ -1962,10 +1962,10 @@ namespace RENLATIA
                 for (int j = 0; j < sensorTempData.GetLength(0); j++)
                 {
                     // Walks from the oldest history slot down to slot 1, so each slot is copied
-                    // before it is overwritten. The top index 9 is MAX_TEMPDATA_COUNT minus 1.
+                    // before it is overwritten.
                     // After this loop slot 0 still holds a copy of the frame just processed, until
                     // the next lines from setSensorTempData overwrite it.
-                    for (int k = 9; k > 0; k--)
+                    for (int k = MAX_TEMPDATA_COUNT - 1; k > 0; k--)
                     {
                         sensorTempData[j, i, k] = sensorTempData[j, i, k - 1];
                     }
@@ -1981,16 +1981,16 @@ namespace RENLATIA
             //温度単位に従って加工する
             switch (currentTempScaleType)
             {
-                case 0:
+                case (int)EnumClass.TempScaleType.Celsius:
                     returnTemp = inTemp;
                     break;
-                case 1:
+                case (int)EnumClass.TempScaleType.Fahrenheit:
                     // Example: 25 °C gives 77 °F and 298.15 K. The unit in force when a value
                     // arrives is baked into the stored data. Changing CurrentTempScaleType does
                     // not reconvert values already held.
                     returnTemp = 1.8 * inTemp + 32;
                     break;
-                case 2:
+                case (int)EnumClass.TempScaleType.Kelvin:
                     returnTemp = inTemp + 273.15;
                     break;
                 default:
@@ -2008,7 +2008,7 @@ namespace RENLATIA
                 // currentX and currentY must stay within sensorTemp. pictureBoxClickMethod clamps
                 // them to the last column and row.
                 String outerStr = "X:" + currentX.ToString() + ",Y:" + currentY.ToString() + " " + sensorTemp[currentX, currentY].ToString("0.0", StringClass.ci) + StringClass.RANGEUNIT;
-                fourSensorC.setControls(sensorNo, 4, outerStr);
+                fourSensorC.setControls(sensorNo, (int)EnumClass.controlFlag.messsageTextBox, outerStr);
             }
             else
             {
@@ -2059,7 +2059,7 @@ namespace RENLATIA
                 outerBmp = CursorClass.crossDrow((Bitmap)outerBmp.Clone(), currentX * 8, currentY * 8);
                 if (fourTabFlag)
                 {
-                    fourSensorC.setControls(sensorNo, 5, outerBmp);
+                    fourSensorC.setControls(sensorNo, (int)EnumClass.controlFlag.thermoImageBox, outerBmp);
                 }
                 else
                 {
@@ -2075,20 +2075,20 @@ namespace RENLATIA
             // Cycles the palettes 0→1→2→3→0; an unknown value goes to 1.
             switch (colorNo)
             {
-                case 0:
-                    ColorNo = 1;
+                case (int)EnumClass.colorNoList.Gray:
+                    ColorNo = (int)EnumClass.colorNoList.Iron;
                     break;
-                case 1:
-                    ColorNo = 2;
+                case (int)EnumClass.colorNoList.Iron:
+                    ColorNo = (int)EnumClass.colorNoList.Rainbow;
                     break;
-                case 2:
-                    ColorNo = 3;
+                case (int)EnumClass.colorNoList.Rainbow:
+                    ColorNo = (int)EnumClass.colorNoList.Gradation;
                     break;
-                case 3:
-                    ColorNo = 0;
+                case (int)EnumClass.colorNoList.Gradation:
+                    ColorNo = (int)EnumClass.colorNoList.Gray;
                     break;
                 default:
-                    ColorNo = 1;
+                    ColorNo = (int)EnumClass.colorNoList.Iron;
                     break;
             }
             setBmp();
@@ -2114,7 +2114,7 @@ namespace RENLATIA
             sensorControl.rangeLabel3Text(Math.Round(changeData, 1).ToString("0.0", StringClass.ci));
             if (fourTabFlag)
             {
-                fourSensorC.setControls(sensorNo, 2, null);
+                fourSensorC.setControls(sensorNo, (int)EnumClass.controlFlag.maxRange, null);
             }
         }
         //温度の最低測定範囲が変更したときに表示動作を行う
@@ -2133,7 +2133,7 @@ namespace RENLATIA
             sensorControl.rangeLabel3Text(Math.Round(changeData, 1).ToString("0.0", StringClass.ci));
             if (fourTabFlag)
             {
-                fourSensorC.setControls(sensorNo, 3, null);
+                fourSensorC.setControls(sensorNo, (int)EnumClass.controlFlag.minRange, null);
             }
         }
 
@@ -2566,19 +2566,19 @@ namespace RENLATIA
                 // outside 0..3 show the iron bar.
                 switch (colorNo)
                 {
-                    case 0:
+                    case (int)EnumClass.colorNoList.Gray:
                         sensorControl.colorButtonImageChange(ColorClass.GrayBitmap);
                         currentColorBar = ColorClass.GrayBitmap;
                         break;
-                    case 1:
+                    case (int)EnumClass.colorNoList.Iron:
                         sensorControl.colorButtonImageChange(ColorClass.IronBitmap);
                         currentColorBar = ColorClass.IronBitmap;
                         break;
-                    case 2:
+                    case (int)EnumClass.colorNoList.Rainbow:
                         sensorControl.colorButtonImageChange(ColorClass.RainbowBitmap);
                         currentColorBar = ColorClass.RainbowBitmap;
                         break;
-                    case 3:
+                    case (int)EnumClass.colorNoList.Gradation:
                         sensorControl.colorButtonImageChange(ColorClass.GradationBitmap);
                         currentColorBar = ColorClass.GradationBitmap;
                         break;
