@@ -281,7 +281,7 @@ namespace RENLATIA
 
             switch (Settings.Default.softUnit)		// 単位切替
             {
-                case 0:	//℃
+                case (int)EnumClass.TempScaleType.Celsius:	//℃
                     // The limits cover the same range in each unit: -20..300 °C is -4..572 °F, and
                     // 253..574 K is about -20..301 °C. An unknown unit falls back to Celsius.
                     alarm1UpDown.Maximum = 300;
@@ -289,13 +289,13 @@ namespace RENLATIA
                     alarm2UpDown.Maximum = 300;
                     alarm2UpDown.Minimum = -20;
                     break;
-                case 1:	//℉
+                case (int)EnumClass.TempScaleType.Fahrenheit:	//℉
                     alarm1UpDown.Maximum = 572;
                     alarm1UpDown.Minimum = -4;
                     alarm2UpDown.Maximum = 572;
                     alarm2UpDown.Minimum = -4;
                     break;
-                case 2:	//K
+                case (int)EnumClass.TempScaleType.Kelvin:	//K
                     alarm1UpDown.Maximum = 574;
                     alarm1UpDown.Minimum = 253;
                     alarm2UpDown.Maximum = 574;
@@ -353,63 +353,63 @@ namespace RENLATIA
                 // puts image 4 on lamp 1, and 8 puts image 4 on lamp 2. Only the listed sums are
                 // drawn; any other value, such as 5, shows image 0 on both lamps. alarmImageList
                 // must hold at least seven images.
-                case 0:
+                case (int)EnumClass.alarmStatusEnum.N:
                     ControlUtilClass.SafelyOperated(this, new MethodInvoker(delegate()
                     {
                         this.lamp1Box.Image = this.alarmImageList.Images[0];
                         this.lamp2Box.Image = this.alarmImageList.Images[0];
                     }));
                     break;
-                case 1:
+                case (int)EnumClass.alarmStatusEnum.A1:
                     ControlUtilClass.SafelyOperated(this, new MethodInvoker(delegate()
                     {
                         this.lamp1Box.Image = this.alarmImageList.Images[6];
                         this.lamp2Box.Image = this.alarmImageList.Images[0];
                     }));
                     break;
-                case 2:
+                case (int)EnumClass.alarmStatusEnum.A2:
                     ControlUtilClass.SafelyOperated(this, new MethodInvoker(delegate()
                     {
                         this.lamp1Box.Image = this.alarmImageList.Images[0];
                         this.lamp2Box.Image = this.alarmImageList.Images[6];
                     }));
                     break;
-                case 3:
+                case (int)EnumClass.alarmStatusEnum.A12:
                     ControlUtilClass.SafelyOperated(this, new MethodInvoker(delegate()
                     {
                         this.lamp1Box.Image = this.alarmImageList.Images[6];
                         this.lamp2Box.Image = this.alarmImageList.Images[6];
                     }));
                     break;
-                case 4:
+                case (int)EnumClass.alarmStatusEnum.E1:
                     ControlUtilClass.SafelyOperated(this, new MethodInvoker(delegate()
                     {
                         this.lamp1Box.Image = this.alarmImageList.Images[4];
                         this.lamp2Box.Image = this.alarmImageList.Images[0];
                     }));
                     break;
-                case 6:
+                case (int)EnumClass.alarmStatusEnum.E1A2:
                     ControlUtilClass.SafelyOperated(this, new MethodInvoker(delegate()
                     {
                         this.lamp1Box.Image = this.alarmImageList.Images[4];
                         this.lamp2Box.Image = this.alarmImageList.Images[6];
                     }));
                     break;
-                case 8:
+                case (int)EnumClass.alarmStatusEnum.E2:
                     ControlUtilClass.SafelyOperated(this, new MethodInvoker(delegate()
                     {
                         this.lamp1Box.Image = this.alarmImageList.Images[0];
                         this.lamp2Box.Image = this.alarmImageList.Images[4];
                     }));
                     break;
-                case 9:
+                case (int)EnumClass.alarmStatusEnum.A1E2:
                     ControlUtilClass.SafelyOperated(this, new MethodInvoker(delegate()
                     {
                         this.lamp1Box.Image = this.alarmImageList.Images[6];
                         this.lamp2Box.Image = this.alarmImageList.Images[4];
                     }));
                     break;
-                case 12:
+                case (int)EnumClass.alarmStatusEnum.E12:
                     ControlUtilClass.SafelyOperated(this, new MethodInvoker(delegate()
                     {
                         this.lamp1Box.Image = this.alarmImageList.Images[4];
@@ -887,16 +887,16 @@ namespace RENLATIA
                 // and 4 sends 12. Any other index leaves 0. alarmGetData maps 5, 6, 9 and 10 back
                 // to indices.
                 case 0:
-                    alarmOutStyle = 5;
+                    alarmOutStyle = (byte)EnumClass.AlarmOutStyleEnum.AL1A_AL2A;
                     break;
                 case 1:
-                    alarmOutStyle = 6;
+                    alarmOutStyle = (byte)EnumClass.AlarmOutStyleEnum.AL1B_AL2A;
                     break;
                 case 2:
-                    alarmOutStyle = 9;
+                    alarmOutStyle = (byte)EnumClass.AlarmOutStyleEnum.AL1A_AL2B;
                     break;
                 case 3:
-                    alarmOutStyle = 10;
+                    alarmOutStyle = (byte)EnumClass.AlarmOutStyleEnum.AL1B_AL2B;
                     break;
                 case 4:
                     alarmOutStyle = 12;
@@ -922,19 +922,19 @@ namespace RENLATIA
             // 10 becomes 36. alarmGetData and maskDataSet apply the same flip to convert back.
             switch (((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).RotNo)
             {
-                case 1:
+                case (int)EnumClass.rotEnum.upsideDown:
                     inStartY = (byte)(culNum - inStartY);
                     inEndY = (byte)(culNum - inEndY);
                     exInStartY = (byte)(culNum - exInStartY);
                     exInEndY = (byte)(culNum - exInEndY);
                     break;
-                case 2:
+                case (int)EnumClass.rotEnum.mirror:
                     inStartX = (byte)(rowNum - inStartX);
                     inEndX = (byte)(rowNum - inEndX);
                     exInStartX = (byte)(rowNum - exInStartX);
                     exInEndX = (byte)(rowNum - exInEndX);
                     break;
-                case 3:
+                case (int)EnumClass.rotEnum.upsideDownMirror:
                     inStartX = (byte)(rowNum - inStartX);
                     inStartY = (byte)(culNum - inStartY);
                     inEndX = (byte)(rowNum - inEndX);
@@ -1002,15 +1002,15 @@ namespace RENLATIA
             {
                 switch (((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).CurrentTempScaleType)
                 {
-                    case 0://℃
+                    case (int)EnumClass.TempScaleType.Celsius://℃
                         alarmBorderValue1 = (int)(this.alarm1UpDown.Value * 10);
                         alarmBorderValue2 = (int)(this.alarm2UpDown.Value * 10);
                         break;
-                    case 1://℉
+                    case (int)EnumClass.TempScaleType.Fahrenheit://℉
                         alarmBorderValue1 = (int)Math.Round(((double)this.alarm1UpDown.Value - 32) * (5.0 / 9) * 10, 0);
                         alarmBorderValue2 = (int)Math.Round(((double)this.alarm2UpDown.Value - 32) * (5.0 / 9) * 10, 0);
                         break;
-                    case 2://K
+                    case (int)EnumClass.TempScaleType.Kelvin://K
                         alarmBorderValue1 = (int)Math.Round(((double)this.alarm1UpDown.Value - 273.15) * 10, 0);
                         alarmBorderValue2 = (int)Math.Round(((double)this.alarm2UpDown.Value - 273.15) * 10, 0);
                         break;
@@ -1023,15 +1023,15 @@ namespace RENLATIA
                 // Whole-degree path: 100 °F gives 37.8, sent as 38; 300 K gives 26.85, sent as 27.
                 switch (((SensorDataClass)sensorArrayList[sensorComboBox.SelectedIndex]).CurrentTempScaleType)
                 {
-                    case 0://℃
+                    case (int)EnumClass.TempScaleType.Celsius://℃
                         alarmBorderValue1 = (int)this.alarm1UpDown.Value;
                         alarmBorderValue2 = (int)this.alarm2UpDown.Value;
                         break;
-                    case 1://℉
+                    case (int)EnumClass.TempScaleType.Fahrenheit://℉
                         alarmBorderValue1 = (int)Math.Round(((double)this.alarm1UpDown.Value - 32) * (5.0 / 9), 0);
                         alarmBorderValue2 = (int)Math.Round(((double)this.alarm2UpDown.Value - 32) * (5.0 / 9), 0);
                         break;
-                    case 2://K
+                    case (int)EnumClass.TempScaleType.Kelvin://K
                         alarmBorderValue1 = (int)Math.Round((double)this.alarm1UpDown.Value - 273.15, 0);
                         alarmBorderValue2 = (int)Math.Round((double)this.alarm2UpDown.Value - 273.15, 0);
                         break;
@@ -1051,42 +1051,42 @@ namespace RENLATIA
             // the same codes back and treats unknown ones as none.
             if (alarm1NoOutButton.Checked)
             {
-                alarm1Condition = 0;
+                alarm1Condition = (byte)EnumClass.AlarmStatus.NO_AL;
             }
 
             if (alarm1ErrorButton.Checked)
             {
-                alarm1Condition = 85;
+                alarm1Condition = (byte)EnumClass.AlarmStatus.ERROR;
             }
 
             if (alarm1BelowButton.Checked)
             {
-                alarm1Condition = 128;
+                alarm1Condition = (byte)EnumClass.AlarmStatus.AL_LOW;
             }
 
             if (alarm1OverButton.Checked)
             {
-                alarm1Condition = 255;
+                alarm1Condition = (byte)EnumClass.AlarmStatus.AL_HIGH;
             }
 
             if (alarm2NoOutButton.Checked)
             {
-                alarm2Condition = 0;
+                alarm2Condition = (byte)EnumClass.AlarmStatus.NO_AL;
             }
 
             if (alarm2ErrorButton.Checked)
             {
-                alarm2Condition = 85;
+                alarm2Condition = (byte)EnumClass.AlarmStatus.ERROR;
             }
 
             if (alarm2BelowButton.Checked)
             {
-                alarm2Condition = 128;
+                alarm2Condition = (byte)EnumClass.AlarmStatus.AL_LOW;
             }
 
             if (alarm2OverButton.Checked)
             {
-                alarm2Condition = 255;
+                alarm2Condition = (byte)EnumClass.AlarmStatus.AL_HIGH;
             }
 
             // 1も2も出力しないはチェックしない
@@ -1434,15 +1434,15 @@ namespace RENLATIA
 
                 switch (roateNo)
                 {
-                    case 1:
+                    case (int)EnumClass.rotEnum.upsideDown:
                         startY = (byte)(culNum - startY);
                         endY = (byte)(culNum - endY);
                         break;
-                    case 2:
+                    case (int)EnumClass.rotEnum.mirror:
                         startX = (byte)(rowNum - startX);
                         endX = (byte)(rowNum - endX);
                         break;
-                    case 3:
+                    case (int)EnumClass.rotEnum.upsideDownMirror:
                         startX = (byte)(rowNum - startX);
                         startY = (byte)(culNum - startY);
                         endX = (byte)(rowNum - endX);
@@ -1479,15 +1479,15 @@ namespace RENLATIA
                 {
                     switch (StringClass.selectedTemperatureScale)
                     {
-                        case 0:	//℃
+                        case (int)EnumClass.TempScaleType.Celsius:	//℃
                             this.alarm1UpDown.Value = (decimal)e.Alarm1Set / 10;
                             this.alarm2UpDown.Value = (decimal)e.Alarm2Set / 10;
                             break;
-                        case 1:	//℉
+                        case (int)EnumClass.TempScaleType.Fahrenheit:	//℉
                             this.alarm1UpDown.Value = (decimal)Math.Round(((e.Alarm1Set / 10.0) * 1.8) + 32, 0);
                             this.alarm2UpDown.Value = (decimal)Math.Round(((e.Alarm2Set / 10.0) * 1.8) + 32, 0);
                             break;
-                        case 2:	//K
+                        case (int)EnumClass.TempScaleType.Kelvin:	//K
                             this.alarm1UpDown.Value = (decimal)Math.Round(e.Alarm1Set / 10.0 + 273.15, 0);
                             this.alarm2UpDown.Value = (decimal)Math.Round(e.Alarm2Set / 10.0 + 273.15, 0);
                             break;
@@ -1503,15 +1503,15 @@ namespace RENLATIA
                     // °F, or as 311.15, rounded to 311 K.
                     switch (StringClass.selectedTemperatureScale)
                     {
-                        case 0:	//℃
+                        case (int)EnumClass.TempScaleType.Celsius:	//℃
                             this.alarm1UpDown.Value = e.Alarm1Set;
                             this.alarm2UpDown.Value = e.Alarm2Set;
                             break;
-                        case 1:	//℉
+                        case (int)EnumClass.TempScaleType.Fahrenheit:	//℉
                             this.alarm1UpDown.Value = (decimal)Math.Round(((e.Alarm1Set) * 1.8) + 32, 0);
                             this.alarm2UpDown.Value = (decimal)Math.Round(((e.Alarm2Set) * 1.8) + 32, 0);
                             break;
-                        case 2:	//K
+                        case (int)EnumClass.TempScaleType.Kelvin:	//K
                             this.alarm1UpDown.Value = (decimal)Math.Round(e.Alarm1Set + 273.15, 0);
                             this.alarm2UpDown.Value = (decimal)Math.Round(e.Alarm2Set + 273.15, 0);
                             break;
@@ -1524,10 +1524,10 @@ namespace RENLATIA
 
                 switch (e.AlarmCondition)
                 {
-                    case 1:
+                    case (byte)EnumClass.AlarmCondition.AUTO_RESET:
                         this.alarmConditionComboBox.SelectedIndex = 0;
                         break;
-                    case 2:
+                    case (byte)EnumClass.AlarmCondition.MANUAL_RESSET:
                         this.alarmConditionComboBox.SelectedIndex = 1;
                         break;
                     default:
@@ -1538,16 +1538,16 @@ namespace RENLATIA
                 // Codes other than 5, 6, 9 and 10 leave the current selection unchanged.
                 switch (e.AlarmOutStyle)
                 {
-                    case 5:
+                    case (byte)EnumClass.AlarmOutStyleEnum.AL1A_AL2A:
                         this.alarmOutStyleBox.SelectedIndex = 0;
                         break;
-                    case 6:
+                    case (byte)EnumClass.AlarmOutStyleEnum.AL1B_AL2A:
                         this.alarmOutStyleBox.SelectedIndex = 1;
                         break;
-                    case 9:
+                    case (byte)EnumClass.AlarmOutStyleEnum.AL1A_AL2B:
                         this.alarmOutStyleBox.SelectedIndex = 2;
                         break;
-                    case 10:
+                    case (byte)EnumClass.AlarmOutStyleEnum.AL1B_AL2B:
                         this.alarmOutStyleBox.SelectedIndex = 3;
                         break;
                 }
@@ -1555,13 +1555,13 @@ namespace RENLATIA
                 // Unknown image-save codes fall back to "do not save", index 0.
                 switch (e.AlarmImageSaveFlag)
                 {
-                    case 0:
+                    case (byte)EnumClass.AlarmImageSaveEnum.NO_SAVE:
                         this.alarmImageSaveBox.SelectedIndex = 0;
                         break;
-                    case 1:
+                    case (byte)EnumClass.AlarmImageSaveEnum.AL1_SAVE:
                         this.alarmImageSaveBox.SelectedIndex = 1;
                         break;
-                    case 2:
+                    case (byte)EnumClass.AlarmImageSaveEnum.AL2_SAVE:
                         this.alarmImageSaveBox.SelectedIndex = 2;
                         break;
                     default:
@@ -1571,16 +1571,16 @@ namespace RENLATIA
 
                 switch (e.Alarm1Condition)
                 {
-                    case 0:
+                    case (byte)EnumClass.AlarmStatus.NO_AL:
                         this.alarm1NoOutButton.Checked = true;
                         break;
-                    case 85:
+                    case (byte)EnumClass.AlarmStatus.ERROR:
                         this.alarm1ErrorButton.Checked = true;
                         break;
-                    case 128:
+                    case (byte)EnumClass.AlarmStatus.AL_LOW:
                         this.alarm1BelowButton.Checked = true;
                         break;
-                    case 255:
+                    case (byte)EnumClass.AlarmStatus.AL_HIGH:
                         this.alarm1OverButton.Checked = true;
                         break;
                     default:
@@ -1590,16 +1590,16 @@ namespace RENLATIA
 
                 switch (e.Alarm2Condition)
                 {
-                    case 0:
+                    case (byte)EnumClass.AlarmStatus.NO_AL:
                         this.alarm2NoOutButton.Checked = true;
                         break;
-                    case 85:
+                    case (byte)EnumClass.AlarmStatus.ERROR:
                         this.alarm2ErrorButton.Checked = true;
                         break;
-                    case 128:
+                    case (byte)EnumClass.AlarmStatus.AL_LOW:
                         this.alarm2BelowButton.Checked = true;
                         break;
-                    case 255:
+                    case (byte)EnumClass.AlarmStatus.AL_HIGH:
                         this.alarm2OverButton.Checked = true;
                         break;
                     default:
@@ -1665,15 +1665,15 @@ namespace RENLATIA
 
                 switch (roateNo)
                 {
-                    case 1:
+                    case (int)EnumClass.rotEnum.upsideDown:
                         startY = (byte)(culNum - startY);
                         endY = (byte)(culNum - endY);
                         break;
-                    case 2:
+                    case (int)EnumClass.rotEnum.mirror:
                         startX = (byte)(rowNum - startX);
                         endX = (byte)(rowNum - endX);
                         break;
-                    case 3:
+                    case (int)EnumClass.rotEnum.upsideDownMirror:
                         startX = (byte)(rowNum - startX);
                         startY = (byte)(culNum - startY);
                         endX = (byte)(rowNum - endX);
