@@ -254,7 +254,7 @@ namespace RENLATIA
                 sensorData.RangeMax         = 40;
                 sensorData.RangeMin         = 0;
 
-                sensorData.ColorNo = 1;
+                sensorData.ColorNo = (int)EnumClass.colorNoList.Iron;
                 sensorData.SaveFlag = false;
 
                 sensorData.RotNo = 0;
