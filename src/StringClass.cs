@@ -983,8 +983,8 @@ namespace RENLATIA
 
                     SENSOR =("Sensor");
                     // Only the USA case points LANHELPPDF at a different help file and uses a
-                    // different window title. Every other language uses the shared help file
-                    // names.
+                    // different window title. The other languages but Japanese use the shared
+                    // English help file names.
                     LANHELPPDF = "BRADETIX-101Soft.pdf";
                     USBHELPPDF = "TP_L02_UN_HelpFile_en.pdf";
                     FORMNAME =("BRADETIX-101 Application SoftWare");
