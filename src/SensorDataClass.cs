@@ -204,10 +204,6 @@ namespace RENLATIA
             stability_R = new double[ysize];
             pixelEqData = new double[xsize, ysize];
 
-            //xSPの初期化
-            xSP.Play();
-            xSP.Stop();
-
             //タブコントロールとフォームを格納
             sensorControl.setPictureBoxClickEvent(new EventHandler(pictureBoxClickMethod));
             sensorControl.setColorButtonClickEvent(new EventHandler(colorButtonClickMethod));
@@ -226,6 +222,13 @@ namespace RENLATIA
             //データ取得要求のタイマーのイベントハンドラの追加とタイマーの動作間隔の設定
             frameDataRequestTimer = new System.Timers.Timer(2000.0);
             frameDataRequestTimer.Elapsed += new ElapsedEventHandler(frameDataRequestTimer_Elapsed);
+        }
+        // xSP and alarmTimer are shared by every sensor: the sound is loaded and the beep handler
+        // attached once, however many sensors are made, so that no two plays of xSP overlap.
+        static SensorDataClass()
+        {
+            //xSPの初期化
+            xSP.Load();
             alarmTimer.Elapsed += new ElapsedEventHandler(alarmTimer_Elapsed);
         }
         //アラーム時にビープ音を鳴らす

@@ -3,6 +3,8 @@ using System.Collections;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Timers;
 using System.Windows.Forms;
 using Xunit;
 
@@ -114,6 +116,16 @@ namespace RENLATIA.Tests
             }
 
             Assert.Equal(new[] { false, false, true, true, true, false }, alarmRun);
+        }
+
+        [Fact]
+        public void theBeepTimerPlaysOnceATickHoweverManySensorsAreMade()
+        {
+            new SensorDataClass(ConstClass.XSIZE, ConstClass.YSIZE, graphControlC.GraphList);
+            System.Timers.Timer alarmTimer = (System.Timers.Timer)typeof(SensorDataClass).GetField("alarmTimer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            FieldInfo elapsed = typeof(System.Timers.Timer).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Single(field => field.FieldType == typeof(ElapsedEventHandler));
+
+            Assert.Single(((Delegate)elapsed.GetValue(alarmTimer)).GetInvocationList());
         }
 
         [Fact]
